@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PosicionadorFondoPresentacion : MonoBehaviour
+{
+	public GUITexture fondo;
+	
+	public virtual void  Start()
+	{
+		PosicionarFondo();
+	}
+	
+	public virtual void  PosicionarFondo()
+	{
+		// Centres the background vertically; a background taller than the screen gets a negative
+		// y.
+		float y = (Screen.height-fondo.guiTexture.pixelInset.height)/2;
+		Rect r = fondo.guiTexture.pixelInset;
+		r.y = y;
+		fondo.guiTexture.pixelInset = r;
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,127 @@
+using UnityEngine;
+
+/// <summary>
+/// Este script añadirá un efecto smooth en la posicion del gui text
+/// </summary>
+
+[System.Serializable]
+public class PosicionadorSmoothGUIText : MonoBehaviour {
+	
+	public GUIText objetivo_guitext_smooth;
+	
+	public float smooth;
+	
+	private Vector2 vector_objetivo;
+	
+	private bool posicionar_guitext=false;
+	
+	private bool aumentar_alpha=false;
+	
+	private Vector2 posicion_inicial; 
+	
+	public bool volver_inicio_al_desactivar;
+	
+	public bool activar_sonido_movimiento_individual;
+		
+	public AudioSource sonido_desplazamiento_botones;	
+	
+	public bool smooth_aparicion_degradado;
+	
+	/// <summary>
+	/// The starting offset is saved here and restored on disable when volver_inicio_al_desactivar
+	/// is set. The sound must be assigned if its flag is on.
+	/// </summary>
+	public void Start() {
+		
+		posicion_inicial= new Vector2(this.guiText.pixelOffset.x,
+		                              this.guiText.pixelOffset.y); 
+		if(activar_sonido_movimiento_individual)
+						sonido_desplazamiento_botones.PlayOneShot(sonido_desplazamiento_botones.clip,1);		
+		posicionar_guitext=true;
+		aumentar_alpha=true;
+	}
+	
+	/// <summary>
+	/// posicionar_guitext is never cleared, so the glide resumes from the restored start on the
+	/// next enable.
+	/// </summary>
+	public void OnDisable (){
+		
+		if(volver_inicio_al_desactivar){
+		
+		
+		float smooth_en_x = posicion_inicial.x;
+		
+		Vector2 gpl2_vector = guiText.pixelOffset;
+		
+		float gpl2_smooth= smooth_en_x;
+		
+		gpl2_vector.x=gpl2_smooth;
+		guiText.pixelOffset= gpl2_vector;
+		
+		float smooth_en_y = posicion_inicial.y;
+		
+		Vector2 gpl2_vector2 = guiText.pixelOffset;
+		
+		float gpl2_smooth2= smooth_en_y;
+		
+		gpl2_vector2.y=gpl2_smooth2;
+		guiText.pixelOffset= gpl2_vector2;
+		}
+	}
+	
+	
+	public void Update() {
+		
+		if(posicionar_guitext){
+			//calculamos la posicion del lerp
+			vector_objetivo= Vector2.Lerp(
+				new Vector2(
+				this.guiText.pixelOffset.x,
+				this.guiText.pixelOffset.y),
+				new Vector2(
+				this.objetivo_guitext_smooth.guiText.pixelOffset.x, 
+				this.objetivo_guitext_smooth.guiText.pixelOffset.y),
+				smooth*Time.deltaTime );
+			
+			
+			float smooth_en_x = vector_objetivo.x;
+			
+			Vector2 gpl2_vector = guiText.pixelOffset;
+			
+			float gpl2_smooth= smooth_en_x;
+			
+			gpl2_vector.x=gpl2_smooth;
+			guiText.pixelOffset= gpl2_vector;
+			
+			float smooth_en_y = vector_objetivo.y;
+			
+			Vector2 gpl2_vector2 = guiText.pixelOffset;
+			
+			float gpl2_smooth2= smooth_en_y;
+			
+			gpl2_vector2.y=gpl2_smooth2;
+			guiText.pixelOffset= gpl2_vector2;
+			
+		}
+	}
+	
+	public void FixedUpdate() {
+		if(aumentar_alpha){
+			
+			if(guiText.color.a < 1) {
+				
+				// 0.02 per fixed step takes 1 s from 0 to 1 at a 0.02 s step.
+				float gpl2 = guiText.color.a + 0.02f;
+			
+				Color gpl2_color = guiText.color;
+
+				gpl2_color.a=gpl2;
+				guiText.color=gpl2_color;
+		
+			} else if(guiText.color.a >= 1f){
+				aumentar_alpha=false;
+			}
+		}
+	}
+}
