@@ -124,7 +124,7 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 	public virtual void Start () 
 	{
 		// Rain is switched off each time this screen opens.
-		VariablesGlobales.lluvia_activa = false;
+		VariablesGlobales.lloviendo = false;
 		AjustarGUI ();
 		
 		

@@ -17,7 +17,7 @@ public class GUICarrera : MonoBehaviour
 	
 	//Variables para la lógica del menú y el HUD
 	private GameObject objeto_gamelogic,objeto_crono,objeto_crono_cabina,player;
-	private bs script_cronometro;
+	private MostrarTiempo script_cronometro;
 	private GameLogic script_gamelogic;
 	private CambioCamara script_cambio_camara;
 	private RPM script_rpm;
@@ -119,7 +119,7 @@ public class GUICarrera : MonoBehaviour
 		texto_tiempo_final_carrera_sombra.gameObject.SetActive(false);
 		
 		//Obtenemos los scripts necesarios a través de la referencia del gameobject "GameLogic" y del jugador
-		script_cronometro = (bs)(objeto_gamelogic.GetComponent(typeof(bs)));
+		script_cronometro = (MostrarTiempo)(objeto_gamelogic.GetComponent(typeof(MostrarTiempo)));
 		script_gamelogic = (GameLogic)(objeto_gamelogic.GetComponent(typeof(GameLogic)));
 		script_cambio_camara = (CambioCamara)(objeto_gamelogic.GetComponent(typeof(CambioCamara)));
 		script_rpm = (RPM)(player.GetComponent (typeof(RPM)));

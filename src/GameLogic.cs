@@ -20,7 +20,7 @@ public class GameLogic : MonoBehaviour {
 	private bool final_carrera = false;
 
 	private GUICarrera script_informacion_gui_carrera;
-	private crono script_cronometro;
+	private MostrarTiempo script_cronometro;
 	private GestionarSalida script_gestionar_salida;
 	private GestionadorClasificacion script_gestionador_clasificacion;
 	private EntradaPitStop script_entrada_pitstop;
@@ -57,7 +57,7 @@ public class GameLogic : MonoBehaviour {
 	public void Awake () {
 		
 		script_informacion_gui_carrera = GetComponent<GUICarrera> ();
-	 	script_cronometro = GetComponent<crono> ();
+	 	script_cronometro = GetComponent<MostrarTiempo> ();
 		script_gestionar_salida = GetComponent<GestionarSalida> ();
 		script_gestionador_clasificacion = GetComponent<GestionadorClasificacion> ();
 		script_entrada_pitstop = GameObject.Find ("LogicaPitStop").GetComponent<EntradaPitStop> ();		

@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System;
 
+public enum TipoNeumatico { super_blandos, blandos, medios, duros, lluvia_intermedios, lluvia_extrema };
+
 [System.Serializable]
 public class Neumaticos : MonoBehaviour
 {

@@ -2,6 +2,9 @@ using UnityEngine;
 using System.Collections;
 using System;
 
+public enum TipoTraccion { Delantera, Trasera, Total };
+public enum TipoReglajes { };
+
 [System.Serializable]
 public class CurvaDeFriccion
 {

@@ -1,6 +1,8 @@
 using System;
 using UnityEngine;
 
+public enum TipoPanelConfiguracionCoche { ajustes_suspension, reglajes_marchas, ajustes_frenos, mantenimiento };
+
 [Serializable]
 public class PosicionadorPanelAjustesCoche : MonoBehaviour
 {

@@ -1,5 +1,7 @@
 using UnityEngine;
 
+public enum Clima { soleado, lluvioso };
+
 [System.Serializable]
 public class VariablesGlobales : MonoBehaviour {
 
