@@ -112,13 +112,16 @@ public static class Anfitrion
 		Esperar(0.5f);
 	}
 
-	/// <summary>Types the text on the open screen keyboard, then closes it.</summary>
+	/// <summary>Types the text on the open screen keyboard, a letter a frame as a player does, then closes it.</summary>
 	public static void Escribir(string texto)
 	{
-		if (Motor.Teclado == null)
+		if (Motor.Teclado == null || Motor.Teclado.done)
 			throw new InvalidOperationException("no screen keyboard is open");
-		Motor.Teclado.text = texto;
-		Motor.Frame(FRAME);
+		for (int i = 1; i <= texto.Length; i++)
+		{
+			Motor.Teclado.text = texto.Substring(0, i);
+			Motor.Frame(FRAME);
+		}
 		Motor.Teclado.done = true;
 		Motor.Frame(FRAME);
 	}
@@ -129,8 +132,20 @@ public static class Anfitrion
 		GameObject go = Buscar(objeto);
 		GameObject o = Buscar(otro);
 		Collider c = o.GetComponent<Collider>() ?? o.AddComponent<Collider>();
-		Motor.EnviarMensaje(go, "OnTriggerEnter", c);
+		Collider trigger = go.GetComponent<Collider>();
+		if (trigger == null || trigger.enabled)
+			Motor.EnviarMensaje(go, "OnTriggerEnter", c);
 		Motor.Frame(FRAME);
+	}
+
+	/// <summary>A lap of the car with that tag: it crosses the circuit's checkpoints one after another, three seconds apart.</summary>
+	public static void Vuelta(string coche)
+	{
+		for (int k = 1; k <= EscenaCircuito.PUNTOS_CONTROL; k++)
+		{
+			Disparar("Posicionador_" + k + "_" + coche, coche);
+			Esperar(3f - FRAME);
+		}
 	}
 
 	/// <summary>An active object of the scene by name, or an object by tag.</summary>
@@ -169,13 +184,14 @@ public static class Anfitrion
 			case "key": Tecla(palabras[i + 1]); return 2;
 			case "type": Escribir(palabras[i + 1]); return 2;
 			case "trigger": Disparar(palabras[i + 1], palabras[i + 2]); return 3;
+			case "lap": Vuelta(palabras[i + 1]); return 2;
 		}
 		throw new ArgumentException("unknown command " + comando);
 	}
 
 	public static bool EsComando(string palabra)
 	{
-		return Array.IndexOf(new string[] { "pref", "wait", "tap", "key", "type", "trigger" }, palabra) >= 0;
+		return Array.IndexOf(new string[] { "pref", "wait", "tap", "key", "type", "trigger", "lap" }, palabra) >= 0;
 	}
 
 	/// <summary>The scene, the texts on screen (active GUITexts, OnGUI labels), the prefs written since

@@ -16,7 +16,8 @@ public sealed class EscenaAttribute : Attribute
 /// The scene table and what a scene file does: each builder creates the scene's named and tagged
 /// objects with the game's scripts on them. Inspector references are then filled in the plainest
 /// way: each null public field of an engine type gets a new child object named after the field (a
-/// GameObject field gets a GUITexture and a GUIText), each GUITexture its own screen rectangle.
+/// GameObject field gets a GUITexture and a GUIText), each GUITexture its own screen rectangle; other
+/// null public fields are left as Unity's serializer leaves them (arrays empty, strings blank).
 /// </summary>
 public static class Escenas
 {
@@ -105,7 +106,7 @@ public static class Escenas
 			if (mb == null)
 				continue;
 			foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-				if (f.GetValue(mb) == null && !f.IsNotSerialized && f.FieldType.Assembly == typeof(GameObject).Assembly && !f.FieldType.IsArray)
+				if (f.GetValue(mb) == null && !f.IsNotSerialized)
 				{
 					object valor = Nuevo(f.FieldType, go, f.Name);
 					if (valor != null)
@@ -128,6 +129,13 @@ public static class Escenas
 	/// <summary>A new asset, or a new child of padre holding a component of that type.</summary>
 	private static object Nuevo(Type tipo, GameObject padre, string nombre)
 	{
+		// As Unity's serializer leaves them: an array empty, a string blank, a serializable class made.
+		if (tipo.IsArray)
+			return System.Array.CreateInstance(tipo.GetElementType(), 0);
+		if (tipo == typeof(string))
+			return "";
+		if (tipo.Assembly != typeof(GameObject).Assembly)
+			return tipo.IsSerializable && !typeof(Component).IsAssignableFrom(tipo) && tipo.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(tipo) : null;
 		if (tipo == typeof(GameObject))
 			return Hijo(padre, nombre, typeof(GUITexture), typeof(GUIText));
 		if (typeof(Component).IsAssignableFrom(tipo))

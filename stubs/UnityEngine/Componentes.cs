@@ -23,11 +23,10 @@ namespace UnityEngine
 
 	public class GUIElement : Behaviour
 	{
-		/// <summary>True when the point lies in the element's screen rectangle and the element is active.</summary>
+		/// <summary>True when the point lies in the element's screen rectangle, as in Unity, whether the
+		/// element is shown or not (scripts test activeInHierarchy themselves where it matters).</summary>
 		public bool HitTest(Vector3 punto)
 		{
-			if (!enabled || !gameObject.activeInHierarchy)
-				return false;
 			return RectanguloPantalla().Contains(punto);
 		}
 
@@ -219,37 +218,18 @@ namespace UnityEngine
 	public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
+	/// <summary>No solver integrates forces here: the host sets the velocity, as the solver would.</summary>
 	public class Rigidbody : Component
 	{
 		private Vector3 velocidad;
-		private float masa = 1f;
 
 		public Vector3 velocity { get { return velocidad; } set { velocidad = value; } }
 		public Vector3 centerOfMass { get; set; }
 		public RigidbodyConstraints constraints { get; set; }
 		public float drag { get; set; }
-		public float mass { get { return masa; } set { masa = value; } }
 
-		public void AddForce(Vector3 fuerza, ForceMode modo)
-		{
-			if (modo == ForceMode.VelocityChange)
-				velocidad += fuerza;
-			else if (modo == ForceMode.Impulse)
-				velocidad += fuerza / masa;
-			else if (modo == ForceMode.Acceleration)
-				velocidad += fuerza * Time.fixedDeltaTime;
-			else
-				velocidad += fuerza / masa * Time.fixedDeltaTime;
-		}
-
-		public void AddExplosionForce(float fuerza, Vector3 centro, float radio, float elevacion)
-		{
-			Vector3 direccion = transform.position - centro;
-			if (direccion.magnitude > radio)
-				return;
-			direccion.y += elevacion;
-			velocidad += direccion.normalized * (fuerza * (1f - direccion.magnitude / Math.Max(radio, 1e-5f))) / masa;
-		}
+		public void AddForce(Vector3 fuerza, ForceMode modo) { }
+		public void AddExplosionForce(float fuerza, Vector3 centro, float radio, float elevacion) { }
 	}
 
 	public struct RaycastHit
