@@ -73,7 +73,7 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 	
 	
 	/// <summary>
-	/// In-memory copy of the "Dinero" preference. DescontarDinero keeps the two in step.
+	/// In-memory copy of the saved money (VariablesGlobales). DescontarDinero keeps the two in step.
 	/// </summary>
 	private int dinero;
 	
@@ -129,7 +129,7 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 		
 		
 		// With no saved value the balance starts at 999999999.
-		dinero = PlayerPrefs.GetInt("Dinero", 999999999);
+		dinero = VariablesGlobales.GetDinero();
 		
 		efecto_sonido_boton = (AudioSource)GetComponent(typeof(AudioSource));
 		
@@ -519,7 +519,7 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 	{
 		dinero-=d;
 		
-		PlayerPrefs.SetInt("Dinero", dinero);
+		VariablesGlobales.SetDinero(dinero);
 		
 		texto_dinero.text = dinero.ToString() + "$";
 		

@@ -11,11 +11,11 @@ public class TextoPanelInformacionEtapa : MonoBehaviour
 	public GUIText guitext_pais_informacion_etapa;
 	public GUIText guitext_boton_cerrar_panel;
 	
-	/// <summary>
-	/// The body is empty, so calling this changes no label for any value of e.
-	/// </summary>
 	public virtual void EstablecerTextoInformacionEtapa(int e)
 	{
+		guitext_numero_informacion_etapa.text = e.ToString();
+		guitext_pais_informacion_etapa.text = VariablesGlobales.GetCircuitoSiguienteMundial();
+		guitext_boton_cerrar_panel.text = TextoJuego.boton_aceptar;
 	}
 
 }
