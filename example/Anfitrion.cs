@@ -102,6 +102,23 @@ public static class Anfitrion
 		return new Vector2(r.x + r.width / 2, r.y + r.height / 2);
 	}
 
+	/// <summary>A mouse click (left button down for a frame) on the centre of the named GUITexture, then half a second.</summary>
+	public static void Clic(string nombre)
+	{
+		Input.mousePosition = Centro(nombre);
+		Input.PulsarTecla(KeyCode.Mouse0);
+		Motor.Frame(FRAME);
+		Input.SoltarTecla(KeyCode.Mouse0);
+		Esperar(0.5f);
+	}
+
+	/// <summary>The OnGUI slider of that index (its order in the OnGUI pass) set to the value in the next frame.</summary>
+	public static void Deslizar(int indice, float valor)
+	{
+		Motor.Deslizadores[indice] = valor;
+		Motor.Frame(FRAME);
+	}
+
 	/// <summary>A device key pressed for one frame, then half a second.</summary>
 	public static void Tecla(string nombre)
 	{
@@ -148,6 +165,55 @@ public static class Anfitrion
 		}
 	}
 
+	/// <summary>A finger kept on the centre of the named GUITexture for that long: down in the first frame, still, up in the last.</summary>
+	public static void Mantener(string nombre, float segundos)
+	{
+		Vector2 centro = Centro(nombre);
+		int frames = Math.Max(2, (int)Math.Round(segundos / FRAME));
+		for (int k = 0; k < frames; k++)
+		{
+			Input.Tocar(centro, k == 0 ? TouchPhase.Began : k == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary);
+			Motor.Frame(FRAME);
+		}
+	}
+
+	/// <summary>The device tilted sideways: the accelerometer's x stays at that value until changed; then a frame.</summary>
+	public static void Inclinar(float x)
+	{
+		Input.acceleration = new Vector3(x, 0f, 0f);
+		Motor.Frame(FRAME);
+	}
+
+	/// <summary>The car (name or tag) moving forward at that speed in km/h, as the solver would leave it until a script or the host changes it; then a frame.</summary>
+	public static void Velocidad(string coche, float km_h)
+	{
+		GameObject go = Buscar(coche);
+		go.rigidbody.velocity = go.transform.forward * (km_h / 3.6f);
+		Motor.Frame(FRAME);
+	}
+
+	/// <summary>The car (name or tag) carried by the solver to the object's position, facing as it was; then a frame.</summary>
+	public static void Colocar(string coche, string objeto)
+	{
+		Buscar(coche).transform.position = Buscar(objeto).transform.position;
+		Motor.Frame(FRAME);
+	}
+
+	/// <summary>What the physics solver sends when the other object hits the object at that relative speed
+	/// (m/s): a collision with one contact point, at the object; then a frame.</summary>
+	public static void Chocar(string objeto, string otro, float velocidad)
+	{
+		GameObject go = Buscar(objeto);
+		Collision c = new Collision();
+		c.gameObject = Buscar(otro);
+		c.relativeVelocity = new Vector3(0f, 0f, velocidad);
+		ContactPoint contacto = new ContactPoint();
+		contacto.point = go.transform.position;
+		c.contacts = new ContactPoint[] { contacto };
+		Motor.EnviarMensaje(go, "OnCollisionEnter", c);
+		Motor.Frame(FRAME);
+	}
+
 	/// <summary>An active object of the scene by name, or an object by tag.</summary>
 	public static GameObject Buscar(string nombre)
 	{
@@ -175,6 +241,11 @@ public static class Anfitrion
 			Pref(palabras[i + 1], palabras[i + 2]);
 			return 3;
 		}
+		if (comando == "seed")
+		{
+			UnityEngine.Random.InitState(int.Parse(palabras[i + 1]));
+			return 2;
+		}
 		if (!escena_cargada)
 			Cargar(escena_inicial);
 		switch (comando)
@@ -185,13 +256,20 @@ public static class Anfitrion
 			case "type": Escribir(palabras[i + 1]); return 2;
 			case "trigger": Disparar(palabras[i + 1], palabras[i + 2]); return 3;
 			case "lap": Vuelta(palabras[i + 1]); return 2;
+			case "click": Clic(palabras[i + 1]); return 2;
+			case "slider": Deslizar(int.Parse(palabras[i + 1]), float.Parse(palabras[i + 2], CultureInfo.InvariantCulture)); return 3;
+			case "hold": Mantener(palabras[i + 1], float.Parse(palabras[i + 2], CultureInfo.InvariantCulture)); return 3;
+			case "tilt": Inclinar(float.Parse(palabras[i + 1], CultureInfo.InvariantCulture)); return 2;
+			case "speed": Velocidad(palabras[i + 1], float.Parse(palabras[i + 2], CultureInfo.InvariantCulture)); return 3;
+			case "place": Colocar(palabras[i + 1], palabras[i + 2]); return 3;
+			case "collide": Chocar(palabras[i + 1], palabras[i + 2], float.Parse(palabras[i + 3], CultureInfo.InvariantCulture)); return 4;
 		}
 		throw new ArgumentException("unknown command " + comando);
 	}
 
 	public static bool EsComando(string palabra)
 	{
-		return Array.IndexOf(new string[] { "pref", "wait", "tap", "key", "type", "trigger", "lap" }, palabra) >= 0;
+		return Array.IndexOf(new string[] { "pref", "wait", "tap", "key", "type", "trigger", "lap", "click", "slider", "seed", "hold", "tilt", "speed", "place", "collide" }, palabra) >= 0;
 	}
 
 	/// <summary>The scene, the texts on screen (active GUITexts, OnGUI labels), the prefs written since

@@ -19,6 +19,8 @@ public static class EscenaCircuito
 	[Escena("CIRCUITO_AUSTRALIA", "CIRCUITO_MALASIA", "CIRCUITO_CHINA", "CIRCUITO_CANADA", "CIRCUITO_SPAIN", "CIRCUITO_MONACO", "CIRCUITO_BAHRAIN", "CIRCUITO_TURQUIA", "CIRCUITO_GRAN_BRETANA", "CIRCUITO_HUNGRIA", "CIRCUITO_BELGICA", "CIRCUITO_ITALIA", "CIRCUITO_SINGAPUR", "CIRCUITO_COREA", "CIRCUITO_INDIA", "CIRCUITO_ABU_DHABI", "CIRCUITO_USA", "CIRCUITO_BRASIL")]
 	static void Circuito()
 	{
+		// The asphalt that the cars' wheels stand on (the solver's ground hit).
+		Escenas.Objeto("Carretera", typeof(Collider)).tag = "Carretera";
 		Motor.RegistrarPrefab("Coches_Player/Formula1_Player", CochePlayer);
 		Motor.RegistrarPrefab("Coches_IA/Formula1_IA", CocheIA);
 
@@ -27,12 +29,27 @@ public static class EscenaCircuito
 		foreach (string control in new string[] { "ControlACELERADOR", "ControlFRENAR", "ControlDERECHA", "ControlIZQUIERDA", "ControlMITAD_INFERIOR", "ControlMITAD_IZQUIERDA", "ControlMITAD_DERECHA", "ControlMITAD_IZQUIERDA_VOLANTE", "ControlMITAD_DERECHA_VOLANTE" })
 			Escenas.Objeto(control, typeof(GUITexture));
 
-		GameObject pit = Escenas.Objeto("LogicaPitStop", typeof(EntradaPitStop), typeof(Collider));
+		GameObject pit = Escenas.Objeto("LogicaPitStop", typeof(EntradaPitStop), typeof(Collider), typeof(AudioSource));
 		pit.transform.position = Pista(-0.02f, 10f);
 		GameObject panel_estrategia = Escenas.Objeto("MenuEstrategia", typeof(GUITexture));
 
 		GameObject camara_exterior = Escenas.Objeto("ObjetoCamaraExterior", typeof(Camera), typeof(CarSmoothFollow), typeof(ControlCamaraAcelerometro));
-		Escenas.Objeto("HUDPlayer", typeof(HUDPlayer));
+		CarSmoothFollow seguir = Escenas.Script<CarSmoothFollow>(camara_exterior);
+		seguir.smooth_altura = 5f;
+		seguir.smooth_rotacion = 0.3f;
+		seguir.smooth_distancia = 0.5f;
+		seguir.multiplicador_distancia = 0.05f;
+		ControlCamaraAcelerometro balanceo = Escenas.Script<ControlCamaraAcelerometro>(camara_exterior);
+		balanceo.maxima_inclinacion_acelerometro = 20f;
+		balanceo.maxima_inclinacion_botones = 10f;
+		balanceo.smooth = 5f;
+		HUDPlayer hud_player = Escenas.Script<HUDPlayer>(Escenas.Objeto("HUDPlayer", typeof(HUDPlayer)));
+		hud_player.distancia_vista_camara_exterior = 6f;
+		hud_player.altura_vista_camara_exterior = 2f;
+		hud_player.distancia_vista_camara_cabina = 1f;
+		hud_player.altura_vista_camara_cabina = 0.8f;
+		hud_player.velocidad_rotacion_exterior = 5f;
+		hud_player.velocidad_rotacion_cabina = 10f;
 		camara_exterior.tag = "MainCamera";
 		Escenas.Objeto("ObjetoCamaraCabina", typeof(Camera), typeof(CamaraCabina));
 		Escenas.Objeto("CamaraMiniMap", typeof(Camera), typeof(MiniMap));
@@ -42,6 +59,12 @@ public static class EscenaCircuito
 		Escenas.Arrays(gui, 3, "array_texturas_tiempo_meteorologico");
 		Escenas.Arrays(gui, 6, "array_texturas_tipo_neumatico_montado");
 		Escenas.Arrays(gui, 101, "array_texturas_desgaste_neumaticos");
+		// The RPM bar in its background: PosicionadorHUDPlayer places them, GUICarrera fills the bar.
+		PosicionadorHUDPlayer posicionador_rpm = Escenas.Script<PosicionadorHUDPlayer>(logica);
+		posicionador_rpm.fondo_barra_rpm = gui.hud_fondo_barra_rpm = Escenas.Hijo(logica, "hud_fondo_barra_rpm", typeof(GUITexture)).GetComponent<GUITexture>();
+		posicionador_rpm.barra_rpm = gui.hud_barra_rpm = Escenas.Hijo(logica, "hud_barra_rpm", typeof(GUITexture)).GetComponent<GUITexture>();
+		gui.hud_fondo_barra_rpm.pixelInset = new Rect(300, 0, 200, 20);
+		gui.hud_barra_rpm.pixelInset = new Rect(302, 0, 196, 12);
 		Escenas.Arrays(Escenas.Script<ConfiguradorPartida>(logica), 11, "array_iconos_pilotos");
 		Escenas.Script<Controles>(logica).script_control_camara_acelerometro = Escenas.Script<ControlCamaraAcelerometro>(camara_exterior);
 		MenuEstrategia estrategia = Escenas.Script<MenuEstrategia>(logica);
@@ -54,11 +77,33 @@ public static class EscenaCircuito
 		MenuAjustes_Y_Pausa pausa = Escenas.Script<MenuAjustes_Y_Pausa>(logica);
 		Escenas.Arrays(pausa, 4, "array_botones_seleccion_control", "array_marcas_seleccion_seleccion_controles");
 		Escenas.Arrays(pausa, 2, "array_marcas_seleccion_sonidos_motor");
+		// The strategy panel holds its buttons; the pause panel's elements start hidden; one camera
+		// button, which the pause menu hides.
+		estrategia.boton_aceptar = Escenas.Hijo(panel_estrategia, "boton_aceptar", typeof(GUITexture)).GetComponent<GUITexture>();
+		foreach (GUITexture[] botones in new GUITexture[][] { estrategia.array_neumaticos, estrategia.array_fondos_base_neumaticos, estrategia.array_botones_mapa_motor, estrategia.array_botones_reglajes })
+			foreach (GUITexture b in botones)
+				b.transform.parent = panel_estrategia.transform;
+		foreach (string campo in new string[] { "boton_continuar", "boton_abandonar", "boton_result_vuelta_rapida", "boton_ayuda_direccion", "boton_restaurar", "boton_sonido_motor", "boton_sonido_musica", "marcar_silenciar_sonido_motor", "marcar_silenciar_sonido_musica", "gui_seleccion_ayuda_direccion", "fondo_oscuro", "guitext_boton_abandonar", "guitext_boton_continuar", "guitext_boton_result_vuelta_rapida", "iconos_botones_seleccion_control", "textos" })
+		{
+			System.Reflection.FieldInfo f = typeof(MenuAjustes_Y_Pausa).GetField(campo);
+			GameObject go = f.FieldType == typeof(GameObject) ? Escenas.Hijo(logica, campo, typeof(GUITexture), typeof(GUIText)) : Escenas.Hijo(logica, campo, f.FieldType);
+			f.SetValue(pausa, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
+			go.SetActive(false);
+		}
+		pausa.guitext_ayuda_direccion = Escenas.Hijo(pausa.textos, "guitext_ayuda_direccion", typeof(GUIText)).GetComponent<GUIText>();
+		pausa.guitext_restaurar_configuracion = Escenas.Hijo(pausa.textos, "guitext_restaurar_configuracion", typeof(GUIText)).GetComponent<GUIText>();
+		foreach (GUITexture[] botones in new GUITexture[][] { pausa.array_botones_seleccion_control, pausa.array_marcas_seleccion_seleccion_controles })
+			foreach (GUITexture b in botones)
+				b.gameObject.SetActive(false);
+		pausa.boton_cambio_camara = Escenas.Hijo(logica, "boton_cambio_camara", typeof(GUITexture)).GetComponent<GUITexture>();
+		Escenas.Script<CambioCamara>(logica).boton_cambio_camara = pausa.boton_cambio_camara;
+		Escenas.Script<PosicionadorHUDSuperiorEscenasJugables>(logica).boton_cambio_camara = pausa.boton_cambio_camara;
 
 		for (int k = 0; k < 12; k++)
 		{
 			GameObject punto = Escenas.Objeto("Punto_" + (k + 1));
-			punto.transform.position = Pista(0f, -6f * k) + new Vector3(k % 2 == 0 ? -3f : 3f, 0f, 0f);
+			// Two columns either side of the racing line, 6 m apart behind the start line (the track runs along z there).
+			punto.transform.position = Pista(0f, k % 2 == 0 ? -3f : 3f) + new Vector3(0f, 0f, -6f * k);
 		}
 
 		for (int k = 1; k <= PUNTOS_CONTROL; k++)
@@ -90,6 +135,7 @@ public static class EscenaCircuito
 			GameObject entrada = Escenas.Objeto("EntradaPitStopIA_" + COCHES[k], typeof(Collider), typeof(EntradaPitStopIA));
 			entrada.transform.position = pit_lane.transform.position;
 			Escenas.Script<EntradaPitStopIA>(entrada).tag_ia = COCHES[k];
+			Escenas.Script<EntradaPitStopIA>(entrada).tiempo_parada = 3f;
 		}
 	}
 
@@ -104,6 +150,7 @@ public static class EscenaCircuito
 	{
 		GameObject rueda = Escenas.Hijo(coche, nombre, typeof(WheelCollider));
 		rueda.transform.localPosition = new Vector3(x, 0.4f, z);
+		rueda.GetComponent<WheelCollider>().suelo = GameObject.Find("Carretera").GetComponent<Collider>();
 		return rueda;
 	}
 
@@ -123,13 +170,25 @@ public static class EscenaCircuito
 		ParametrosCoche p = Escenas.Script<ParametrosCoche>(coche);
 		p.tipo_traccion = TipoTraccion.Trasera;
 		p.engine_torque_base = 200f;
-		p.max_input_frenos = 1f;
+		p.max_input_frenos = 2f;
 		p.min_input_frenos = 0.4f;
 		p.max_sensibilidad_controles = 3f;
 		p.min_sensibilidad_controles = 1f;
 		p.angulo_giro = 20;
 		p.velocidad_comienzo_reduccion_giro = 100;
 		p.divisor_drag = 1000f;
+		p.divisor_enderezar_direccion = 4f;
+		p.curva_de_friccion = new CurvaDeFriccion();
+		p.curva_de_friccion.forward_friction_stiffness_factor = 1f;
+		p.curva_de_friccion.sideways_friction_stiffness_factor = 1f;
+		p.factor_stiffness_friccion_frontal_superficies_deslizantes = 0.8f;
+		p.factor_stiffness_friccion_lateral_superficies_deslizantes = 0.5f;
+		p.factor_stiffness_friccion_frontal_trompo = 0.6f;
+		p.factor_stiffness_friccion_lateral_trompo = 0.6f;
+		p.factor_stiffness_friccion_lateral_drifting = 0.7f;
+		p.sideways_slip_minimo_drifting = 0.2f;
+		p.sideways_slip_minimo_derrape = 0.3f;
+		p.sideways_slip_minimo_trompo = 0.5f;
 		p.array_gear_ratio = new float[] { 4f, 3f, 2.4f, 1.9f, 1.5f, 1.2f, 1f };
 		p.wheel_collider_delantero_derecho = Rueda(coche, "RuedaDelanteraDerecha", 0.8f, 1.5f).GetComponent<WheelCollider>();
 		p.wheel_collider_delantero_izquierdo = Rueda(coche, "RuedaDelanteraIzquierda", -0.8f, 1.5f).GetComponent<WheelCollider>();
@@ -157,6 +216,21 @@ public static class EscenaCircuito
 		efectos.script_colisionador = Escenas.Script<Colisionador>(coche);
 		efectos.sonidos_motor = Escenas.Hijo(coche, "sonidos_motor", typeof(AudioSource), typeof(SonidoMotor));
 		Efectos(coche, efectos);
+		Escenas.Script<RPM>(coche).rpm_modo_0 = true;
+		SonidoMotor sonido = Escenas.Script<SonidoMotor>(efectos.sonidos_motor);
+		sonido.min_pitch = 0.5f;
+		sonido.max_pitch = 2f;
+		sonido.divisor_pitch = 2f;
+		sonido.volumen = 0.6f;
+		// The effects start off; the fatal crash's script is off until Colisionador turns it on.
+		efectos.fuego_escape = Escenas.Hijo(coche, "fuego_escape", typeof(ParticleSystem));
+		Escenas.Script<Colisionador>(coche).particulas_impacto = Escenas.Hijo(coche, "particulas_impacto", typeof(ParticleSystem));
+		ChoqueIrreparable choque = Escenas.Script<ChoqueIrreparable>(coche);
+		choque.efecto_humo = true;
+		choque.particulas_humo = Escenas.Hijo(coche, "particulas_humo", typeof(ParticleSystem));
+		choque.enabled = false;
+		foreach (GameObject efecto in new GameObject[] { efectos.fuego_escape, Escenas.Script<Colisionador>(coche).particulas_impacto, choque.particulas_humo })
+			efecto.SetActive(false);
 		GameObject[] objetivos = new GameObject[4];
 		objetivos[0] = Escenas.Hijo(coche, "ObjetivoCamaraExterior");
 		for (int k = 0; k < 3; k++)
@@ -181,6 +255,7 @@ public static class EscenaCircuito
 		control.rueda_trasera_derecha = p.wheel_collider_trasero_derecho;
 		control.rueda_trasera_izquierda = p.wheel_collider_trasero_izquierdo;
 		control.array_marchas = new float[] { 4f, 3f, 2.4f, 1.9f, 1.5f, 1.2f, 1f };
+		control.divisor_drag = 1000f;
 		control.waypoint_string = "Waypoint_0";
 		control.script_gestor_paradas_ia = Escenas.Script<GestorParadasIA>(coche);
 		control.script_modificador_engine_torque_ia = Escenas.Script<ModificadorEngineTorqueIA>(coche);

@@ -162,7 +162,7 @@ public class EscenaResumenGP : MonoBehaviour
 
     /// <summary>
     /// Positions are zero-based: 0 pays 100000, 1 pays 50000, 2 pays 25000 and any later place pays
-    /// 10000; abandoning the race overrides all of them with 0.
+    /// 10000; abandoning the race or a fatal crash overrides all of them with 0.
     /// </summary>
     public virtual void EstablecerDineroConseguido()
     {
@@ -172,7 +172,7 @@ public class EscenaResumenGP : MonoBehaviour
         else if (VariablesGlobales.posicion_player_ultima_carrera == 2) dinero_conseguido = 25000;
         else if (VariablesGlobales.posicion_player_ultima_carrera > 2) dinero_conseguido = 10000;
         // This runs last so that abandoning zeroes the prize whatever the finishing place was.
-        if (VariablesGlobales.abandonar_carrera == abandonado_carrera) dinero_conseguido = 0;
+        if (VariablesGlobales.abandonar_carrera == abandonado_carrera || VariablesGlobales.impacto_mortal) dinero_conseguido = 0;
     }
 
     /// <summary>
