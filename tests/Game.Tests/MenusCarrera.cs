@@ -9,6 +9,15 @@ public class MenusCarrera
 		return Anfitrion.Buscar(objeto).GetComponent<T>();
 	}
 
+	/// <summary>From the main menu to a quick-lap race: the quick-lap button, the car shop, the options, the start.</summary>
+	static void VueltaRapidaDesdeElMenu()
+	{
+		Anfitrion.Tocar("boton_consigue_vuelta_rapida");
+		Anfitrion.Tocar("boton_iniciar_carrera");
+		Anfitrion.Tocar("boton_continuar");
+		Anfitrion.Tocar("boton_iniciar_rally");
+	}
+
 	[Fact]
 	public void LaEstrategiaPausaLaCarreraYAlAceptarAplicaLaEleccion()
 	{
@@ -161,8 +170,7 @@ public class MenusCarrera
 		Assert.Equal(1, PlayerPrefs.GetInt("Abandonos"));
 
 		Anfitrion.Cargar("MENU_PRINCIPAL");
-		Anfitrion.Tocar("boton_consigue_vuelta_rapida");
-		Application.LoadLevel("CIRCUITO_AUSTRALIA");
+		VueltaRapidaDesdeElMenu();
 		Anfitrion.Esperar(6f);
 		Anfitrion.Vuelta("Player");
 		Anfitrion.Disparar("Posicionador_1_Player", "Player");
@@ -172,7 +180,7 @@ public class MenusCarrera
 		Assert.Equal("MENU_PRINCIPAL", Motor.EscenaActual);
 		Assert.Equal(1f, Time.timeScale);
 
-		Application.LoadLevel("CIRCUITO_AUSTRALIA");
+		VueltaRapidaDesdeElMenu();
 		Anfitrion.Esperar(6f);
 		Anfitrion.Tocar("boton_menu_ajustes");
 		Anfitrion.Tocar("boton_abandonar");
