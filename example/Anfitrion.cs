@@ -223,6 +223,12 @@ public static class Anfitrion
 		return go;
 	}
 
+	/// <summary>The script of that type on the active object of that name or tag.</summary>
+	public static T Script<T>(string objeto) where T : Component
+	{
+		return Buscar(objeto).GetComponent<T>();
+	}
+
 	/// <summary>The text of the active GUIText on the object of that name, or null.</summary>
 	public static string Texto(string nombre)
 	{

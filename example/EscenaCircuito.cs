@@ -154,6 +154,16 @@ public static class EscenaCircuito
 		return rueda;
 	}
 
+	/// <summary>The car's four wheels: front right, front left, rear right, rear left.</summary>
+	static WheelCollider[] Ruedas(GameObject coche)
+	{
+		return new WheelCollider[] {
+			Rueda(coche, "RuedaDelanteraDerecha", 0.8f, 1.5f).GetComponent<WheelCollider>(),
+			Rueda(coche, "RuedaDelanteraIzquierda", -0.8f, 1.5f).GetComponent<WheelCollider>(),
+			Rueda(coche, "RuedaTraseraDerecha", 0.8f, -1.5f).GetComponent<WheelCollider>(),
+			Rueda(coche, "RuedaTraseraIzquierda", -0.8f, -1.5f).GetComponent<WheelCollider>() };
+	}
+
 	/// <summary>The car's tyre textures, six compounds, and its particle effects.</summary>
 	static void Efectos(GameObject coche, Component efectos)
 	{
@@ -190,11 +200,11 @@ public static class EscenaCircuito
 		p.sideways_slip_minimo_derrape = 0.3f;
 		p.sideways_slip_minimo_trompo = 0.5f;
 		p.array_gear_ratio = new float[] { 4f, 3f, 2.4f, 1.9f, 1.5f, 1.2f, 1f };
-		p.wheel_collider_delantero_derecho = Rueda(coche, "RuedaDelanteraDerecha", 0.8f, 1.5f).GetComponent<WheelCollider>();
-		p.wheel_collider_delantero_izquierdo = Rueda(coche, "RuedaDelanteraIzquierda", -0.8f, 1.5f).GetComponent<WheelCollider>();
-		p.wheel_collider_trasero_derecho = Rueda(coche, "RuedaTraseraDerecha", 0.8f, -1.5f).GetComponent<WheelCollider>();
-		p.wheel_collider_trasero_izquierdo = Rueda(coche, "RuedaTraseraIzquierda", -0.8f, -1.5f).GetComponent<WheelCollider>();
-		WheelCollider[] ruedas = { p.wheel_collider_delantero_derecho, p.wheel_collider_delantero_izquierdo, p.wheel_collider_trasero_derecho, p.wheel_collider_trasero_izquierdo };
+		WheelCollider[] ruedas = Ruedas(coche);
+		p.wheel_collider_delantero_derecho = ruedas[0];
+		p.wheel_collider_delantero_izquierdo = ruedas[1];
+		p.wheel_collider_trasero_derecho = ruedas[2];
+		p.wheel_collider_trasero_izquierdo = ruedas[3];
 		for (int k = 0; k < 4; k++)
 		{
 			global::Rueda r = Escenas.Script<global::Rueda>(Escenas.Hijo(coche, "MeshRuedaMonoplaza_" + k, typeof(global::Rueda)));
@@ -245,15 +255,16 @@ public static class EscenaCircuito
 	{
 		GameObject coche = Escenas.Objeto("Formula1_IA", typeof(Rigidbody), typeof(Collider), typeof(ParametrosCocheIA), typeof(Neumaticos), typeof(ModificadorEngineTorqueIA), typeof(GestorParadasIA), typeof(ControlMonoplazaIA), typeof(EfectosMonoplazaIA));
 		ParametrosCocheIA p = Escenas.Script<ParametrosCocheIA>(coche);
-		p.wheel_collider_delantero_derecho = Rueda(coche, "RuedaDelanteraDerecha", 0.8f, 1.5f).GetComponent<WheelCollider>();
-		p.wheel_collider_delantero_izquierdo = Rueda(coche, "RuedaDelanteraIzquierda", -0.8f, 1.5f).GetComponent<WheelCollider>();
-		p.wheel_collider_trasero_derecho = Rueda(coche, "RuedaTraseraDerecha", 0.8f, -1.5f).GetComponent<WheelCollider>();
-		p.wheel_collider_trasero_izquierdo = Rueda(coche, "RuedaTraseraIzquierda", -0.8f, -1.5f).GetComponent<WheelCollider>();
+		WheelCollider[] ruedas = Ruedas(coche);
+		p.wheel_collider_delantero_derecho = ruedas[0];
+		p.wheel_collider_delantero_izquierdo = ruedas[1];
+		p.wheel_collider_trasero_derecho = ruedas[2];
+		p.wheel_collider_trasero_izquierdo = ruedas[3];
 		ControlMonoplazaIA control = Escenas.Script<ControlMonoplazaIA>(coche);
-		control.rueda_delantera_derecha = p.wheel_collider_delantero_derecho;
-		control.rueda_delantera_izquierda = p.wheel_collider_delantero_izquierdo;
-		control.rueda_trasera_derecha = p.wheel_collider_trasero_derecho;
-		control.rueda_trasera_izquierda = p.wheel_collider_trasero_izquierdo;
+		control.rueda_delantera_derecha = ruedas[0];
+		control.rueda_delantera_izquierda = ruedas[1];
+		control.rueda_trasera_derecha = ruedas[2];
+		control.rueda_trasera_izquierda = ruedas[3];
 		control.array_marchas = new float[] { 4f, 3f, 2.4f, 1.9f, 1.5f, 1.2f, 1f };
 		control.divisor_drag = 1000f;
 		control.waypoint_string = "Waypoint_0";

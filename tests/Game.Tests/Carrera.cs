@@ -10,11 +10,6 @@ public class Carrera
 		return GameObject.Find("Punto_" + n).transform.position;
 	}
 
-	static T Script<T>(string objeto) where T : Component
-	{
-		return Anfitrion.Buscar(objeto).GetComponent<T>();
-	}
-
 	/// <summary>The player passes checkpoint k (1 to 10): rival 0 a checkpoint ahead just before, rival 1
 	/// just after; then the rest of three seconds.</summary>
 	static void Paso(int k)
@@ -72,7 +67,7 @@ public class Carrera
 		Anfitrion.Pref("PuntosTotalesGlobales", "7");
 		Anfitrion.Pref("NombrePiloto", "Lia");
 		Anfitrion.Cargar("CIRCUITO_CHINA");
-		GestionarSalida salida = Script<GestionarSalida>("GameLogic");
+		GestionarSalida salida = Anfitrion.Script<GestionarSalida>("GameLogic");
 		Anfitrion.Esperar(4.5f);
 		Assert.False(salida.GetSalidaPermitida());
 		Assert.Equal("1", Anfitrion.Texto("texto_mensaje"));
@@ -91,7 +86,7 @@ public class Carrera
 		Assert.Equal("Lap 10|10 Pos 2", Anfitrion.Texto("hud_posicion_y_vueltas"));
 		for (int k = 2; k <= 10; k++)
 			Paso(k);
-		Assert.False(Script<GameLogic>("GameLogic").GetFinalCarrera());
+		Assert.False(Anfitrion.Script<GameLogic>("GameLogic").GetFinalCarrera());
 		Paso(1);
 		Assert.Equal("Finish  2 nd", Anfitrion.Texto("texto_mensaje"));
 		Assert.Equal(1, VariablesGlobales.posicion_player_ultima_carrera);
@@ -177,7 +172,7 @@ public class Carrera
 		Anfitrion.Pref("IndiceIconoPlayer", "2");
 		// A device's statics: the player won the last race, then rivals 1 and 2.
 		Anfitrion.Cargar("ESCENA_RESUMEN_GP");
-		EscenaResumenGP resumen = Script<EscenaResumenGP>("EscenaResumenGP");
+		EscenaResumenGP resumen = Anfitrion.Script<EscenaResumenGP>("EscenaResumenGP");
 		Assert.Equal(101000, VariablesGlobales.GetDinero());
 		Assert.Equal(TextoJuego.dinero_total + ": $101000", Anfitrion.Texto("guitext_dinero_total"));
 		Assert.Equal(TextoJuego.posicion + ": 1", Anfitrion.Texto("guitext_posicion"));
@@ -271,7 +266,7 @@ public class Carrera
 		Anfitrion.Cargar("MENU_OPCIONES_CLIMA_CARRERA");
 		Anfitrion.Tocar("boton_continuar");
 		Anfitrion.Tocar("boton_iniciar_rally");
-		GUICarrera gui = Script<GUICarrera>("GameLogic");
+		GUICarrera gui = Anfitrion.Script<GUICarrera>("GameLogic");
 		Assert.Same(gui.array_texturas_tiempo_meteorologico[1], gui.hud_tiempo_actual.texture);
 		Assert.Same(gui.array_texturas_tiempo_meteorologico[2], gui.hud_tiempo_previsto.texture);
 		Assert.Equal(TextoJuego.info_condiciones_climaticas_futuras + " " + Mathf.FloorToInt(VariablesGlobales.tiempo_inicio_lluvia / 60 * 5) + " min", Anfitrion.Texto("texto_tiempo_previsto"));

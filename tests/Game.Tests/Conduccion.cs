@@ -4,14 +4,9 @@ using Xunit;
 /// <summary>In the race: driving, the car's condition, the weather, the cameras and the AI rivals.</summary>
 public class Conduccion
 {
-	static T Script<T>(string objeto) where T : Component
-	{
-		return Anfitrion.Buscar(objeto).GetComponent<T>();
-	}
-
 	static ParametrosCoche Coche()
 	{
-		return Script<ParametrosCoche>("Player");
+		return Anfitrion.Script<ParametrosCoche>("Player");
 	}
 
 	/// <summary>The race reached as a player does: the options and forecast (the weather drawn with
@@ -57,7 +52,7 @@ public class Conduccion
 				Anfitrion.Mantener(controles[c][0], 0.5f);
 			else
 				Anfitrion.Esperar(0.5f);
-			Assert.Equal(212, Script<ControlCochePlayer>("Player").engine_torque_resultante);
+			Assert.Equal(212, Anfitrion.Script<ControlCochePlayer>("Player").engine_torque_resultante);
 			Assert.Equal(53f, Coche().GetWheelColliderTraseroDerecho().motorTorque);
 			Assert.Equal(0f, Coche().GetWheelColliderDelanteroDerecho().motorTorque);
 			Anfitrion.Mantener(controles[c][1], 0.5f);
@@ -110,8 +105,8 @@ public class Conduccion
 	{
 		// Twenty laps: wear and fuel at half the rate.
 		CarreraDesdeElPronostico(1, "boton_20_vuelta");
-		Neumaticos neumaticos = Script<Neumaticos>("Player");
-		DepositoGasolina deposito = Script<DepositoGasolina>("Player");
+		Neumaticos neumaticos = Anfitrion.Script<Neumaticos>("Player");
+		DepositoGasolina deposito = Anfitrion.Script<DepositoGasolina>("Player");
 		Anfitrion.Velocidad("Player", 200f);
 		Anfitrion.Esperar(4f);
 		Assert.Equal(100f, neumaticos.GetEstadoNeumaticos());
@@ -124,7 +119,7 @@ public class Conduccion
 		Assert.InRange(estado - neumaticos.GetEstadoNeumaticos(), 2.2f, 2.3f);
 		Assert.InRange(gasolina - deposito.GetEstadoDepositoGasolina(), 0.8f, 0.87f);
 		gasolina = deposito.GetEstadoDepositoGasolina();
-		GUICarrera gui = Script<GUICarrera>("GameLogic");
+		GUICarrera gui = Anfitrion.Script<GUICarrera>("GameLogic");
 		Assert.Same(gui.array_texturas_desgaste_neumaticos[100 - Mathf.FloorToInt(neumaticos.GetEstadoNeumaticos())], gui.hud_desgaste_neumaticos.texture);
 		Assert.Equal(46f / 100 * gasolina, gui.barra_estado_deposito_gasolina.pixelInset.width, 0);
 
@@ -136,12 +131,12 @@ public class Conduccion
 			Anfitrion.Esperar(1f);
 		}
 		Assert.Equal("60%", Anfitrion.Texto("texto_porcentaje_damage_carroceria"));
-		Assert.Equal(210 - 2, Script<ControlCochePlayer>("Player").engine_torque_resultante);
+		Assert.Equal(210 - 2, Anfitrion.Script<ControlCochePlayer>("Player").engine_torque_resultante);
 		Assert.False(VariablesGlobales.impacto_mortal);
 
 		Anfitrion.Chocar("Player", "Player_IA_3", 100f);
 		Assert.True(VariablesGlobales.impacto_mortal);
-		Assert.True(Script<ChoqueIrreparable>("Player").enabled);
+		Assert.True(Anfitrion.Script<ChoqueIrreparable>("Player").enabled);
 		Anfitrion.Esperar(0.6f);
 		Assert.True(GameObject.Find("particulas_humo").activeSelf);
 		Assert.Equal("Critic collision", Anfitrion.Texto("texto_mensaje"));
@@ -157,8 +152,8 @@ public class Conduccion
 		// Seed 1: a sunny race, which stays dry.
 		CarreraDesdeElPronostico(1, null);
 		Anfitrion.Esperar(30f);
-		GUICarrera gui = Script<GUICarrera>("GameLogic");
-		Assert.True(Script<ClimaCarrera>("GameLogic").GetPistaSeca());
+		GUICarrera gui = Anfitrion.Script<GUICarrera>("GameLogic");
+		Assert.True(Anfitrion.Script<ClimaCarrera>("GameLogic").GetPistaSeca());
 		Assert.Same(gui.array_texturas_tiempo_meteorologico[0], gui.hud_tiempo_actual.texture);
 		Assert.Null(GameObject.Find("hud_estado_pista"));
 
@@ -166,14 +161,14 @@ public class Conduccion
 		CarreraDesdeElPronostico(12, null);
 		Assert.Equal(88f, VariablesGlobales.tiempo_inicio_lluvia);
 		Assert.Equal(268f, VariablesGlobales.duracion_lluvia);
-		gui = Script<GUICarrera>("GameLogic");
-		ClimaCarrera clima = Script<ClimaCarrera>("GameLogic");
+		gui = Anfitrion.Script<GUICarrera>("GameLogic");
+		ClimaCarrera clima = Anfitrion.Script<ClimaCarrera>("GameLogic");
 		WheelCollider rueda = Coche().GetWheelColliderTraseroIzquierdo();
 		Assert.Equal(TextoJuego.info_condiciones_climaticas_futuras + " 7 min", Anfitrion.Texto("texto_tiempo_previsto"));
 		Anfitrion.Esperar(84f);
 		Assert.True(clima.GetPistaSeca());
 		Assert.Equal(1f, rueda.sidewaysFriction.stiffness);
-		Assert.Equal(210, Script<ControlCochePlayer>("Player").engine_torque_resultante);
+		Assert.Equal(210, Anfitrion.Script<ControlCochePlayer>("Player").engine_torque_resultante);
 		Assert.Null(GameObject.Find("hud_estado_pista"));
 
 		Anfitrion.Esperar(5f);
@@ -185,11 +180,11 @@ public class Conduccion
 		Assert.True(GameObject.Find("objeto_estela_agua").activeSelf);
 		// Slicks on a wet track: half the sideways grip, the compound's 10 lost; they wear as before.
 		Assert.Equal(0.5f, rueda.sidewaysFriction.stiffness);
-		Assert.Equal(200, Script<ControlCochePlayer>("Player").engine_torque_resultante);
+		Assert.Equal(200, Anfitrion.Script<ControlCochePlayer>("Player").engine_torque_resultante);
 		Anfitrion.Velocidad("Player", 200f);
-		float estado = Script<Neumaticos>("Player").GetEstadoNeumaticos();
+		float estado = Anfitrion.Script<Neumaticos>("Player").GetEstadoNeumaticos();
 		Anfitrion.Esperar(10f);
-		Assert.InRange(Script<Neumaticos>("Player").GetEstadoNeumaticos(), estado - 4.6f, estado - 4.4f);
+		Assert.InRange(Anfitrion.Script<Neumaticos>("Player").GetEstadoNeumaticos(), estado - 4.6f, estado - 4.4f);
 		Anfitrion.Velocidad("Player", 0f);
 
 		Anfitrion.Esperar(268f);
@@ -210,9 +205,9 @@ public class Conduccion
 		Anfitrion.Iniciar();
 		Anfitrion.Cargar("CIRCUITO_AUSTRALIA");
 		Anfitrion.Esperar(5f);
-		CambioCamara cambio = Script<CambioCamara>("GameLogic");
-		Camera exterior = Script<Camera>("ObjetoCamaraExterior");
-		Camera cabina = Script<Camera>("ObjetoCamaraCabina");
+		CambioCamara cambio = Anfitrion.Script<CambioCamara>("GameLogic");
+		Camera exterior = Anfitrion.Script<Camera>("ObjetoCamaraExterior");
+		Camera cabina = Anfitrion.Script<Camera>("ObjetoCamaraCabina");
 		GameObject coche = Anfitrion.Buscar("Player");
 		Transform hud = GameObject.Find("HUDPlayer").transform;
 		Assert.Equal(coche.transform.TransformPoint(0, 0, 6).x, hud.position.x, 3);
@@ -242,7 +237,7 @@ public class Conduccion
 		Anfitrion.Disparar("LogicaPitStop", "Player");
 		Anfitrion.Tocar("boton_aceptar");
 		Anfitrion.Esperar(2.5f);
-		Rect boton = Script<GUITexture>("gui_desmontar_carroceria").pixelInset;
+		Rect boton = Anfitrion.Script<GUITexture>("gui_desmontar_carroceria").pixelInset;
 		Assert.Equal(Screen.width / 2 - boton.width / 2, boton.x);
 		Assert.Equal(Screen.height / 2 - boton.width / 2, boton.y);
 
@@ -260,12 +255,12 @@ public class Conduccion
 		// Seed 92: raining from the start, so every rival starts on wet tyres; seed 12: dry until 88 s.
 		CarreraDesdeElPronostico(92, null);
 		Assert.True(VariablesGlobales.lloviendo);
-		foreach (GameObject rival in Script<ConfiguradorPartida>("GameLogic").GetArrayMonoplazasIA())
+		foreach (GameObject rival in Anfitrion.Script<ConfiguradorPartida>("GameLogic").GetArrayMonoplazasIA())
 			Assert.True(rival.GetComponent<Neumaticos>().GetNeumaticosMontados() >= TipoNeumatico.lluvia_intermedios);
 		CarreraDesdeElPronostico(12, null);
-		foreach (GameObject rival in Script<ConfiguradorPartida>("GameLogic").GetArrayMonoplazasIA())
+		foreach (GameObject rival in Anfitrion.Script<ConfiguradorPartida>("GameLogic").GetArrayMonoplazasIA())
 			Assert.True(rival.GetComponent<Neumaticos>().GetNeumaticosMontados() <= TipoNeumatico.duros);
-		ControlMonoplazaIA ia = Script<ControlMonoplazaIA>("Player_IA_0");
+		ControlMonoplazaIA ia = Anfitrion.Script<ControlMonoplazaIA>("Player_IA_0");
 		WheelCollider rueda = ia.rueda_trasera_derecha;
 		Anfitrion.Esperar(3f);
 		Assert.Equal(0f, rueda.motorTorque);
@@ -301,7 +296,7 @@ public class Conduccion
 		Assert.Equal(RigidbodyConstraints.FreezeAll, ia.rigidbody.constraints);
 		Assert.Equal(ia.GetNombrePiloto(), Anfitrion.Texto("guitext_nombre_piloto"));
 		Assert.Equal("Stops 1", Anfitrion.Texto("guitext_numero_paradas"));
-		Assert.Same(ia.script_neumatico.array_texturas_neumaticos_hud_ia[nuevas], Script<GUICarrera>("GameLogic").guitexture_icono_neumatico.texture);
+		Assert.Same(ia.script_neumatico.array_texturas_neumaticos_hud_ia[nuevas], Anfitrion.Script<GUICarrera>("GameLogic").guitexture_icono_neumatico.texture);
 		Anfitrion.Esperar(5.1f);
 		Assert.False(ia.GetEnPitLane());
 		Assert.False(ia.script_gestor_paradas_ia.GetEfectuarParada());

@@ -4,11 +4,6 @@ using Xunit;
 /// <summary>The menus of a race: strategy, pit stop, pause and settings.</summary>
 public class MenusCarrera
 {
-	static T Script<T>(string objeto) where T : Component
-	{
-		return Anfitrion.Buscar(objeto).GetComponent<T>();
-	}
-
 	/// <summary>From the main menu to a quick-lap race: the quick-lap button, the car shop, the options, the start.</summary>
 	static void VueltaRapidaDesdeElMenu()
 	{
@@ -29,7 +24,7 @@ public class MenusCarrera
 		Assert.Equal(0f, AudioListener.volume);
 		Assert.True(GameObject.Find("MenuEstrategia").activeInHierarchy);
 		Assert.Null(GameObject.Find("gui"));
-		Assert.False(Script<Controles>("GameLogic").enabled);
+		Assert.False(Anfitrion.Script<Controles>("GameLogic").enabled);
 
 		Anfitrion.Tocar("array_fondos_base_neumaticos_4");
 		Anfitrion.Tocar("array_botones_mapa_motor_0");
@@ -38,8 +33,8 @@ public class MenusCarrera
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.Null(GameObject.Find("MenuEstrategia"));
-		Assert.True(Script<Controles>("GameLogic").enabled);
-		ControlCochePlayer coche = Script<ControlCochePlayer>("Player");
+		Assert.True(Anfitrion.Script<Controles>("GameLogic").enabled);
+		ControlCochePlayer coche = Anfitrion.Script<ControlCochePlayer>("Player");
 		Assert.Equal(TipoMapaMotor.conservador, coche.GetTipoMapaMotor());
 		Assert.Equal(TipoReglajesTransmision.curvas, coche.GetTipoReglajesTransmisionSeleccionados());
 		Assert.Contains("Conservador", Anfitrion.Texto("texto_configuracion_seleccionada"));
@@ -84,7 +79,7 @@ public class MenusCarrera
 		Assert.Equal(100f, player.GetComponent<Neumaticos>().GetEstadoNeumaticos());
 		Assert.Equal(100f, player.GetComponent<DepositoGasolina>().GetEstadoDepositoGasolina());
 		Assert.Equal(RigidbodyConstraints.None, player.GetComponent<Rigidbody>().constraints);
-		EntradaPitStop pit = Script<EntradaPitStop>("LogicaPitStop");
+		EntradaPitStop pit = Anfitrion.Script<EntradaPitStop>("LogicaPitStop");
 		Assert.Equal(1, pit.GetNumeroEntradasPitStop());
 		Assert.False(pit.GetEnParada());
 		Assert.NotNull(GameObject.Find("boton_estrategia"));
@@ -104,15 +99,15 @@ public class MenusCarrera
 		Anfitrion.Iniciar();
 		Anfitrion.Cargar("CIRCUITO_AUSTRALIA");
 		Anfitrion.Esperar(6f);
-		AudioSource musica = Script<GameLogic>("GameLogic").musica_fondo;
-		AudioSource motor = Script<EfectosCoche>("Player").sonidos_motor.GetComponent<AudioSource>();
+		AudioSource musica = Anfitrion.Script<GameLogic>("GameLogic").musica_fondo;
+		AudioSource motor = Anfitrion.Script<EfectosCoche>("Player").sonidos_motor.GetComponent<AudioSource>();
 		Assert.True(musica.mute);
 		Assert.Null(GameObject.Find("boton_continuar"));
 		Anfitrion.Tocar("boton_menu_ajustes");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Equal(0f, AudioListener.volume);
 		Assert.Null(GameObject.Find("boton_cambio_camara"));
-		Assert.False(Script<Controles>("GameLogic").enabled);
+		Assert.False(Anfitrion.Script<Controles>("GameLogic").enabled);
 		Anfitrion.Deslizar(0, 2.5f);
 		Anfitrion.Deslizar(1, 0.6f);
 		Assert.Contains("[slider 1: 0.6]", Motor.EtiquetasGUI);
