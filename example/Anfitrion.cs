@@ -17,6 +17,7 @@ public static class Anfitrion
 	public const float FRAME = 0.02f;
 
 	private static bool escena_cargada;
+	private static string informe_coche;
 
 	/// <summary>A fresh run: no objects, no saved prefs, time at zero, the scene table registered.</summary>
 	public static void Iniciar()
@@ -25,6 +26,7 @@ public static class Anfitrion
 		UnityEngine.Random.InitState(1);
 		Escenas.Registrar();
 		escena_cargada = false;
+		informe_coche = null;
 	}
 
 	/// <summary>A pref saved as a device that has run the game before would have it: a whole number is
@@ -214,6 +216,21 @@ public static class Anfitrion
 		Motor.Frame(FRAME);
 	}
 
+	/// <summary>The car's wheels (name or tag) as the solver gets them: each WheelCollider's motor torque,
+	/// brake torque and steer angle, shown in the next print; no frame runs.</summary>
+	public static void Coche(string coche)
+	{
+		GameObject go = Buscar(coche);
+		List<string> ruedas = new List<string>();
+		foreach (Transform hijo in go.transform)
+		{
+			WheelCollider w = hijo.gameObject.GetComponent<WheelCollider>();
+			if (w != null)
+				ruedas.Add(string.Format(CultureInfo.InvariantCulture, "{0} motor {1:0.#} brake {2:0.#} steer {3:0.#}", hijo.name, w.motorTorque, w.brakeTorque, w.steerAngle));
+		}
+		informe_coche = "car " + coche + ": " + string.Join("; ", ruedas.ToArray());
+	}
+
 	/// <summary>An active object of the scene by name, or an object by tag.</summary>
 	public static GameObject Buscar(string nombre)
 	{
@@ -269,17 +286,19 @@ public static class Anfitrion
 			case "speed": Velocidad(palabras[i + 1], float.Parse(palabras[i + 2], CultureInfo.InvariantCulture)); return 3;
 			case "place": Colocar(palabras[i + 1], palabras[i + 2]); return 3;
 			case "collide": Chocar(palabras[i + 1], palabras[i + 2], float.Parse(palabras[i + 3], CultureInfo.InvariantCulture)); return 4;
+			case "car": Coche(palabras[i + 1]); return 2;
 		}
 		throw new ArgumentException("unknown command " + comando);
 	}
 
 	public static bool EsComando(string palabra)
 	{
-		return Array.IndexOf(new string[] { "pref", "wait", "tap", "key", "type", "trigger", "lap", "click", "slider", "seed", "hold", "tilt", "speed", "place", "collide" }, palabra) >= 0;
+		return Array.IndexOf(new string[] { "pref", "wait", "tap", "key", "type", "trigger", "lap", "click", "slider", "seed", "hold", "tilt", "speed", "place", "collide", "car" }, palabra) >= 0;
 	}
 
-	/// <summary>The scene, the texts on screen (active GUITexts, OnGUI labels), the prefs written since
-	/// the last call, an address opened, a quit and any error a script threw.</summary>
+	/// <summary>The scene, the GUITextures shown (with their textures), the cameras enabled, the texts on
+	/// screen (active GUITexts, OnGUI labels), the prefs written since the last call, an address opened,
+	/// a quit, any error a script threw and the wheels a car command asked for.</summary>
 	public static string Pantalla()
 	{
 		if (!escena_cargada)
@@ -287,11 +306,22 @@ public static class Anfitrion
 		StringBuilder s = new StringBuilder();
 		s.AppendLine("scene: " + Motor.EscenaActual);
 		List<string> texturas = new List<string>();
+		List<string> camaras = new List<string>();
+		bool hay_camaras = false;
 		foreach (GameObject go in Motor.ObjetosEscena())
-			if (go.activeInHierarchy && go.GetComponent<GUITexture>() != null && go.GetComponent<GUITexture>().enabled)
-				texturas.Add(go.name);
+		{
+			GUITexture g = go.GetComponent<GUITexture>();
+			if (go.activeInHierarchy && g != null && g.enabled)
+				texturas.Add(g.texture != null ? go.name + " (" + g.texture.name + ")" : go.name);
+			Camera c = go.GetComponent<Camera>();
+			hay_camaras |= c != null;
+			if (c != null && c.enabled && go.activeInHierarchy)
+				camaras.Add(go.name);
+		}
 		if (texturas.Count > 0)
 			s.AppendLine("  textures: " + string.Join(", ", texturas.ToArray()));
+		if (hay_camaras)
+			s.AppendLine("  cameras: " + string.Join(", ", camaras.ToArray()));
 		foreach (GameObject go in Motor.ObjetosEscena())
 		{
 			GUIText t = go.GetComponent<GUIText>();
@@ -310,6 +340,9 @@ public static class Anfitrion
 		foreach (string e in Motor.Errores)
 			s.AppendLine("  error: " + e.Split('\n')[0]);
 		Motor.Errores.Clear();
+		if (informe_coche != null)
+			s.AppendLine("  " + informe_coche);
+		informe_coche = null;
 		return s.ToString();
 	}
 }
