@@ -28,7 +28,7 @@ public class BotonesHard : MonoBehaviour {
 		if(Input.GetKey(KeyCode.Home) || Input.GetKey(KeyCode.Menu))
 		Application.Quit();
 		
-		else if(Input.GetKey(KeyCode.Escape))
+		else if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			
 		Application.LoadLevel("MENU_PRINCIPAL");

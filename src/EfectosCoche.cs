@@ -203,15 +203,15 @@ public class EfectosCoche : MonoBehaviour
 		
 		if (rueda_delantera_derecha.GetGroundHit(out ground_hit_rueda_delantera_derecha)) 
 		{
-			// The left hit comes from the previous contact check, and its collider may be missing
-			// if that wheel lost contact.
-			if (ground_hit_rueda_delantera_derecha.collider.tag == "Base" && ground_hit_rueda_delantera_izquierda.collider.tag == "Base") 
+			// The left hit comes from the previous contact check; with that wheel in the air it has
+			// no collider, and the surface keeps its previous value.
+			if (ground_hit_rueda_delantera_derecha.collider.tag == "Base" && ground_hit_rueda_delantera_izquierda.collider != null && ground_hit_rueda_delantera_izquierda.collider.tag == "Base") 
 			{
 				// When the front wheels sit on mixed tags, superficie keeps its previous value.
 				superficie = "Base";
 				activar_estela_humo = true;
 			} 
-			else if (ground_hit_rueda_delantera_derecha.collider.tag == "Carretera" && ground_hit_rueda_delantera_izquierda.collider.tag == "Carretera") 
+			else if (ground_hit_rueda_delantera_derecha.collider.tag == "Carretera" && ground_hit_rueda_delantera_izquierda.collider != null && ground_hit_rueda_delantera_izquierda.collider.tag == "Carretera") 
 			{
 				superficie = "Asfalto";
 				activar_estela_humo = false;

@@ -143,13 +143,13 @@ public class EfectosMonoplazaIA : MonoBehaviour
 		{
 			// Reads the front left hit from ComprobarContactoSuperficie, which runs just before,
 			// so the call order matters. Mixed tags keep the previous surface.
-			if (ground_hit_rueda_delantera_derecha.collider.tag == "Base" && ground_hit_rueda_delantera_izquierda.collider.tag == "Base")
+			if (ground_hit_rueda_delantera_derecha.collider.tag == "Base" && ground_hit_rueda_delantera_izquierda.collider != null && ground_hit_rueda_delantera_izquierda.collider.tag == "Base")
 			{
 				superficie = "Base";
 				activar_estela_humo = true;
 			}
 			
-			else if (ground_hit_rueda_delantera_derecha.collider.tag == "Carretera" && ground_hit_rueda_delantera_izquierda.collider.tag == "Carretera")
+			else if (ground_hit_rueda_delantera_derecha.collider.tag == "Carretera" && ground_hit_rueda_delantera_izquierda.collider != null && ground_hit_rueda_delantera_izquierda.collider.tag == "Carretera")
 			{
 				superficie = "Asfalto";
 				activar_estela_humo = false;

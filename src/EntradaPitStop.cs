@@ -438,9 +438,7 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
             gui_colocar_rueda_monoplaza_1.guiTexture.pixelInset = inset;
             inset = gui_colocar_rueda_monoplaza_2.guiTexture.pixelInset;
             inset.x = gui_colocar_rueda_monoplaza_0.guiTexture.pixelInset.x - gui_colocar_rueda_monoplaza_0.guiTexture.pixelInset.width;
-            // The y value is taken from wheel 1's place button, not wheel 0's as in the remove
-            // layout.
-            inset.y = gui_colocar_rueda_monoplaza_1.guiTexture.pixelInset.y;
+            inset.y = gui_colocar_rueda_monoplaza_0.guiTexture.pixelInset.y;
             gui_colocar_rueda_monoplaza_2.guiTexture.pixelInset = inset;
             inset = gui_colocar_rueda_monoplaza_3.guiTexture.pixelInset;
             inset.x = gui_colocar_rueda_monoplaza_1.guiTexture.pixelInset.x + gui_colocar_rueda_monoplaza_0.guiTexture.pixelInset.width;

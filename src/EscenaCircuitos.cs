@@ -200,7 +200,7 @@ public class EscenaCircuitos : MonoBehaviour
 				{
 					if (this.boton_atras.HitTest(this.input_position))
 					{
-						this.boton_atras_pulsado = true;
+						this.boton_atras_pulsado = false;
 						Color color9 = this.boton_atras.color;
 						float num5;
 						color9.a = (num5 = 0.5f);

@@ -128,7 +128,7 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 		AjustarGUI ();
 		
 		
-		// With no saved value the balance starts at 999999999.
+		// With no saved value the balance starts at the default money.
 		dinero = VariablesGlobales.GetDinero();
 		
 		efecto_sonido_boton = (AudioSource)GetComponent(typeof(AudioSource));

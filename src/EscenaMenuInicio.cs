@@ -301,9 +301,10 @@ public class EscenaMenuInicio : MonoBehaviour
                 }
                 else if (boton_salir_pulsado == true)
                 {
-                    // Quits on any release while this flag is set, even away from the button, and
-                    // the flag is never cleared.
-                    Application.Quit();
+                    // Lifting the finger away from the button cancels the quit, as for the others.
+                    boton_salir_pulsado = false;
+                    if (boton_salir.HitTest(input_position))
+                        Application.Quit();
                 }
                 else if (boton_configuracion_parrilla_pulsado == true)
                 {
@@ -447,9 +448,7 @@ public class EscenaMenuInicio : MonoBehaviour
                 {
                     if (boton_comprar_version_completa.HitTest(input_position)) 
                     {
-                        boton_comprar_version_completa_pulsado = true;
-                        // Opens the store page and leaves the flag set, so the next ended touch
-                        // anywhere opens the page again.
+                        boton_comprar_version_completa_pulsado = false;
                         Application.OpenURL("https://play.google.com/store/apps/details?id=YOUR_APP_ID&hl=es");
                     }
                     else 

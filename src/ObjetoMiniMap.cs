@@ -19,10 +19,11 @@ public class ObjetoMiniMap : MonoBehaviour {
 			}	
 		}
 		
-		// If no object carries the tag, Target stays null and the lines below throw.
+		// If no object carries the tag, the marker does not follow.
 		SeguirObjetivo = true;
 		//inicializamos las variables para el minimapa
 		Target = GameObject.FindGameObjectWithTag(TagObjetivo);			
+		if(Target == null) { SeguirObjetivo = false; return; }
 		//ajustamos la posicion de el minimapita
 		Vector3 posicion = transform.position;
 		posicion.x =  Target.transform.position.x;

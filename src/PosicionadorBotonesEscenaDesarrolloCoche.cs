@@ -21,7 +21,7 @@ public class PosicionadorBotonesEscenaDesarrolloCoche : MonoBehaviour
 		for(int i=1; i<fondo_botones_izquierda.Length; i++)
 		{
 			//Posicionamos los cuadros del menu izquierda
-			float y_fondo = fondo_botones_izquierda[i-1].guiTexture.pixelInset.y+fondo_botones_izquierda[i].guiTexture.pixelInset.height + separacion;
+			float y_fondo = fondo_botones_izquierda[i-1].guiTexture.pixelInset.y+fondo_botones_izquierda[i-1].guiTexture.pixelInset.height + separacion;
 			Rect r_pixel_inset = fondo_botones_izquierda[i].guiTexture.pixelInset;
 			r_pixel_inset.y = y_fondo;
 			fondo_botones_izquierda[i].guiTexture.pixelInset = r_pixel_inset;
@@ -30,7 +30,7 @@ public class PosicionadorBotonesEscenaDesarrolloCoche : MonoBehaviour
 		for(int i=1; i<fondo_botones_derecha.Length; i++)
 		{
 			//Posicionamos los cuadros del menu derecha
-			float y_fondo = fondo_botones_derecha[i-1].guiTexture.pixelInset.y+fondo_botones_derecha[i].guiTexture.pixelInset.height + separacion;
+			float y_fondo = fondo_botones_derecha[i-1].guiTexture.pixelInset.y+fondo_botones_derecha[i-1].guiTexture.pixelInset.height + separacion;
 			Rect r_pixel_inset = fondo_botones_derecha[i].guiTexture.pixelInset;
 			r_pixel_inset.y = y_fondo;
 			fondo_botones_derecha[i].guiTexture.pixelInset = r_pixel_inset;

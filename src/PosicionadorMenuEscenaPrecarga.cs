@@ -21,7 +21,7 @@ public class PosicionadorMenuEscenaPrecarga : MonoBehaviour
 		inset_0.y = Y1;
 		fondo_generico_0.guiTexture.pixelInset = inset_0;
 
-		float Y2 = (fondo_generico_0.guiTexture.pixelInset.y + fondo_generico_1.guiTexture.pixelInset.height) + margen;
+		float Y2 = (fondo_generico_0.guiTexture.pixelInset.y + fondo_generico_0.guiTexture.pixelInset.height) + margen;
 
 		Rect inset_1 = fondo_generico_1.guiTexture.pixelInset;
 		inset_1.y = Y2;

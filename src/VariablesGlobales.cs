@@ -457,9 +457,7 @@ public class VariablesGlobales : MonoBehaviour {
 	// TEMPORADA
 	// DINERO RESTABLECER
 	public static int GetDinero(){
-		// A missing Money key yields 999999999, so a fresh install starts with that balance;
-		// dinero_por_defecto is not used here.
-		return PlayerPrefs.GetInt("Money", 999999999); // Si el valor no existe devolver dinero por defecto
+		return PlayerPrefs.GetInt("Money", dinero_por_defecto); // Si el valor no existe devolver dinero por defecto
 	}
 	public static void SetDinero(int dinero){
 		PlayerPrefs.SetInt("Money", dinero); // guardar dinero

@@ -101,6 +101,18 @@ public class Conduccion
 	}
 
 	[Fact]
+	public void UnaRuedaDelanteraEnElAireNoRompeLosEfectos()
+	{
+		Anfitrion.Iniciar();
+		Anfitrion.Cargar("CIRCUITO_AUSTRALIA");
+		// Over a kerb: the front left wheel of the player's car and of a rival's leave the ground.
+		Coche().GetWheelColliderDelanteroIzquierdo().suelo = null;
+		Anfitrion.Script<ControlMonoplazaIA>("Player_IA_0").rueda_delantera_izquierda.suelo = null;
+		Anfitrion.Esperar(1f);
+		Assert.Empty(Motor.Errores);
+	}
+
+	[Fact]
 	public void ElCocheGastaRuedasYGasolinaYLosGolpesLoRompenHastaElAbandono()
 	{
 		// Twenty laps: wear and fuel at half the rate.

@@ -14,6 +14,11 @@ public class Previas
 	public void LaTiendaCobraDelDineroDelJuegoHastaElTopeYRechazaLoQueNoCubre()
 	{
 		Anfitrion.Iniciar();
+		// A first run starts with the default money, which buys no upgrade.
+		Anfitrion.Cargar("ESCENA_CONFIGURACION_MONOPLAZA");
+		Anfitrion.Tocar("boton_mejorar_engine");
+		Assert.Equal(0, PlayerPrefs.GetInt("MejorasEngine"));
+		Assert.Equal("$0", Anfitrion.Texto("texto_dinero"));
 		Anfitrion.Pref("Money", "30000");
 		Anfitrion.Pref("MejorasEngine", "3");
 		Anfitrion.Cargar("ESCENA_CONFIGURACION_MONOPLAZA");
@@ -65,6 +70,11 @@ public class Previas
 		Assert.False(Textura("simbolo_activo_10_vuelta").enabled);
 		Assert.True(Textura("simbolo_activo_dificultad_dificil").enabled);
 		Assert.True(Textura("simbolo_activo_desactivar_derrapes_fuera_pista").enabled);
+		// Background 1 sits one margin above background 0, whatever their heights.
+		PosicionadorMenuEscenaPrecarga fondos = Anfitrion.Script<PosicionadorMenuEscenaPrecarga>("LogicaEscenaPrecarga");
+		fondos.fondo_generico_0.pixelInset = new Rect(0, 0, 200, 300);
+		fondos.Awake();
+		Assert.Equal(fondos.fondo_generico_0.pixelInset.y + 300 + Screen.height * 0.02f, fondos.fondo_generico_1.pixelInset.y);
 		Anfitrion.Tocar("boton_continuar");
 		Assert.Equal("ESCENA_PREVIA_PARTIDA", Motor.EscenaActual);
 		Assert.Empty(Motor.Errores);
