@@ -1,5 +1,4 @@
 using System.Collections;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class EntradaPitStop : UnityEngine.MonoBehaviour
@@ -59,11 +58,11 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
     }
     public virtual void Awake()
     {
-        camara_cabina = (UnityEngine.Camera)((UnityEngine.GameObject)UnityEngine.GameObject.Find("ObjetoCamaraCabina")).GetComponent(typeof(UnityEngine.Camera));
-        camara_exterior = (UnityEngine.Camera)((UnityEngine.GameObject)UnityEngine.GameObject.Find("ObjetoCamaraExterior")).GetComponent(typeof(UnityEngine.Camera));
+        camara_cabina = (UnityEngine.Camera)UnityEngine.GameObject.Find("ObjetoCamaraCabina").GetComponent(typeof(UnityEngine.Camera));
+        camara_exterior = (UnityEngine.Camera)UnityEngine.GameObject.Find("ObjetoCamaraExterior").GetComponent(typeof(UnityEngine.Camera));
         menu_estrategia = UnityEngine.GameObject.Find("MenuEstrategia");
         SituarGUIInicio();
-        sound_atornillador = (UnityEngine.AudioSource)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.AudioSource));
+        sound_atornillador = (UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource));
     }
     public virtual void Start()
     {
@@ -83,7 +82,7 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
         // Four flags, all false, one per wheel index 0..3. A flag is set when that wheel is
         // removed. All four are cleared together once every wheel is off, so the array is ready
         // for the next stop.
-        array_rueda_desmontada = (bool[])new UnityScript.Lang.Array(4).ToBuiltin(typeof(bool));
+        array_rueda_desmontada = new bool[4];
     }
     public virtual void Update()
     {
@@ -299,7 +298,7 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
     }
     public virtual void DesactivarTrigger()
     {
-        ((UnityEngine.Collider)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Collider))).enabled = false;
+        ((UnityEngine.Collider)GetComponent(typeof(UnityEngine.Collider))).enabled = false;
         // The collider comes back after 20 seconds. That is the only gap preventing the pit lane
         // from catching the same car twice in a row.
         StartCoroutine_Auto(ActivarTrigger(20.0F));
@@ -307,7 +306,7 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
     public virtual IEnumerator ActivarTrigger(float t)
     {
         yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Collider)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Collider))).enabled = true;
+        ((UnityEngine.Collider)GetComponent(typeof(UnityEngine.Collider))).enabled = true;
     }
     /// <summary>
     /// Only the object tagged "Player" starts a stop. The strategy button is disabled and the menu
@@ -316,7 +315,7 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(UnityEngine.Collider other)
     {
-        if (((UnityEngine.Component)other).gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player")
         {
             script_menu_estrategia.ActivarBotonEstrategia(false);
             script_menu_estrategia.SetAbrirMenuEstrategia(true);
