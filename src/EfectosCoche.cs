@@ -404,9 +404,9 @@ public class EfectosCoche : MonoBehaviour
 	/// <summary>
 	/// Emission stays off after activation; Update turns it on once speed exceeds 10.
 	/// </summary>
-	public virtual IEnumerator ActivarEstelaAgua ( float t   )
+	public virtual IEnumerator ActivarEstelaAgua ( float segundos   )
 	{
-		yield return new WaitForSeconds (t);
+		yield return new WaitForSeconds (segundos);
 		
 		estela_agua.enableEmission = false;
 		objeto_estela_agua.SetActive(true);
@@ -415,9 +415,9 @@ public class EfectosCoche : MonoBehaviour
 
 
 	
-	public virtual IEnumerator DesactivarEstelaAgua ( float t   )
+	public virtual IEnumerator DesactivarEstelaAgua ( float segundos   )
 	{
-		yield return new WaitForSeconds (t);
+		yield return new WaitForSeconds (segundos);
 		
 		estela_agua.enableEmission = false;
 		objeto_estela_agua.SetActive(false);
@@ -440,9 +440,9 @@ public class EfectosCoche : MonoBehaviour
 	
 
 	
-	public virtual IEnumerator DesactivarFuegoEscape ( float t   )
+	public virtual IEnumerator DesactivarFuegoEscape ( float segundos   )
 	{
-		yield return new WaitForSeconds (t);
+		yield return new WaitForSeconds (segundos);
 		
 		fuego_escape.SetActive(false);
 	}

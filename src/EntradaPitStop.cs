@@ -44,9 +44,9 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
     public EntradaPitStop()
     {
     }
-    public virtual void SetNeumaticosSeleccionados(int i)
+    public virtual void SetNeumaticosSeleccionados(int indice_neumatico)
     {
-        tipo_neumaticos_seleccionados = (TipoNeumatico)i;
+        tipo_neumaticos_seleccionados = (TipoNeumatico)indice_neumatico;
     }
     public virtual int GetNumeroEntradasPitStop()
     {
@@ -210,11 +210,11 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
         gui_reparar_carroceria.gameObject.SetActive(true);
     }
     /// <summary>
-    /// r is the wheel just removed and selects which remove button to hide. The tyre type chosen in
+    /// indice_rueda is the wheel just removed and selects which remove button to hide. The tyre type chosen in
     /// the strategy menu is applied to the car at the moment the fourth wheel comes off, before any
     /// wheel is refitted.
     /// </summary>
-    public virtual void ActivarBotonesColocarRuedas(int r)
+    public virtual void ActivarBotonesColocarRuedas(int indice_rueda)
     {
         // The four place buttons appear only once every wheel is off. The flags are then cleared
         // so the next stop starts from four false values.
@@ -231,28 +231,28 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
             script_neumaticos.SetNeumaticosMontados((int)tipo_neumaticos_seleccionados);
             script_neumaticos.EstablecerTexturaNeumaticos();
         }
-        if (r == 0)
+        if (indice_rueda == 0)
         {
             gui_quitar_rueda_monoplaza_0.gameObject.SetActive(false);
             UnityEngine.Rect inset = gui_quitar_rueda_monoplaza_0.guiTexture.pixelInset;
             inset.x = UnityEngine.Screen.width;
             gui_quitar_rueda_monoplaza_0.guiTexture.pixelInset = inset;
         }
-        else if (r == 1)
+        else if (indice_rueda == 1)
         {
             gui_quitar_rueda_monoplaza_1.gameObject.SetActive(false);
             UnityEngine.Rect inset = gui_quitar_rueda_monoplaza_1.guiTexture.pixelInset;
             inset.x = UnityEngine.Screen.width;
             gui_quitar_rueda_monoplaza_1.guiTexture.pixelInset = inset;
         }
-        else if (r == 2)
+        else if (indice_rueda == 2)
         {
             gui_quitar_rueda_monoplaza_2.gameObject.SetActive(false);
             UnityEngine.Rect inset = gui_quitar_rueda_monoplaza_2.guiTexture.pixelInset;
             inset.x = UnityEngine.Screen.width;
             gui_quitar_rueda_monoplaza_2.guiTexture.pixelInset = inset;
         }
-        else if (r == 3)
+        else if (indice_rueda == 3)
         {
             gui_quitar_rueda_monoplaza_3.gameObject.SetActive(false);
             UnityEngine.Rect inset = gui_quitar_rueda_monoplaza_3.guiTexture.pixelInset;
@@ -303,9 +303,9 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
         // from catching the same car twice in a row.
         StartCoroutine_Auto(ActivarTrigger(20.0F));
     }
-    public virtual IEnumerator ActivarTrigger(float t)
+    public virtual IEnumerator ActivarTrigger(float segundos)
     {
-        yield return new UnityEngine.WaitForSeconds(t);
+        yield return new UnityEngine.WaitForSeconds(segundos);
         ((UnityEngine.Collider)GetComponent(typeof(UnityEngine.Collider))).enabled = true;
     }
     /// <summary>
@@ -330,20 +330,20 @@ public class EntradaPitStop : UnityEngine.MonoBehaviour
             en_parada = true;
         }
     }
-    public virtual IEnumerator SetActivarGUICambiarRuedas(float t)
+    public virtual IEnumerator SetActivarGUICambiarRuedas(float segundos)
     {
-        yield return new UnityEngine.WaitForSeconds(t);
+        yield return new UnityEngine.WaitForSeconds(segundos);
         activar_gui_cambiar_ruedas = true;
     }
     /// <summary>
     /// The remove and dismantle buttons are positioned and shown; then the place and repair buttons
     /// are positioned at the same spots and hidden. Only rectangle positions change here: sizes
-    /// come from SituarGUIInicio. The t-second wait lets the view settle after the menu closes
+    /// come from SituarGUIInicio. The wait of segundos seconds lets the view settle after the menu closes
     /// before wheels are projected.
     /// </summary>
-    public virtual IEnumerator SituarGUIRuedas(float t)
+    public virtual IEnumerator SituarGUIRuedas(float segundos)
     {
-        yield return new UnityEngine.WaitForSeconds(t);
+        yield return new UnityEngine.WaitForSeconds(segundos);
         UnityEngine.Rect inset;
         UnityEngine.Vector3 punto;
         // Camera states 3 and above use the cockpit camera. Only wheels 0 and 1 are projected from

@@ -108,37 +108,37 @@ public class LogicaPanelInformacionEtapa : MonoBehaviour {
 	}
 	
 	// Establecer etapa en la informacion dada por el usuario
-	public virtual void SetEtapa(int e) {
+	public virtual void SetEtapa(int etapa) {
 		
 		// Texto
-		script_texto_panel_informacion_etapa.EstablecerTextoInformacionEtapa(e);
+		script_texto_panel_informacion_etapa.EstablecerTextoInformacionEtapa(etapa);
 		
 		// Bandera
-		if (e <= 3) {
+		if (etapa <= 3) {
 			// There are four stages per flag after the first band. Stages up to 3 use flag 0, 4 to
 			// 7 use flag 1, and so on up to 28 to 31 using flag 7. Stages above 31 leave the flag
 			// unchanged, and at least eight textures are needed.
 			icono_pais.texture = texturas_iconos_etapas[0];
 		}
-		else if (e > 3 && e <= 7) {
+		else if (etapa > 3 && etapa <= 7) {
 			icono_pais.texture = texturas_iconos_etapas[1];
 		}
-		else if (e > 7 && e <= 11) {
+		else if (etapa > 7 && etapa <= 11) {
 			icono_pais.texture = texturas_iconos_etapas[2];
 		}
-		else if (e > 11 && e <= 15) {
+		else if (etapa > 11 && etapa <= 15) {
 			icono_pais.texture = texturas_iconos_etapas[3];
 		}
-		else if (e > 15 && e <= 19) {
+		else if (etapa > 15 && etapa <= 19) {
 			icono_pais.texture = texturas_iconos_etapas[4];
 		}
-		else if (e > 19 && e <= 23) {
+		else if (etapa > 19 && etapa <= 23) {
 			icono_pais.texture = texturas_iconos_etapas[5];
 		}
-		else if (e > 23 && e <= 27) {
+		else if (etapa > 23 && etapa <= 27) {
 			icono_pais.texture = texturas_iconos_etapas[6];
 		}
-		else if (e >= 27 && e <= 31) {
+		else if (etapa >= 27 && etapa <= 31) {
 			// Because 27 was already taken by the band before, this band in practice covers 28 to
 			// 31.
 			icono_pais.texture = texturas_iconos_etapas[7];
@@ -154,9 +154,9 @@ public class LogicaPanelInformacionEtapa : MonoBehaviour {
 	}
 
 	// Activar GUI
-	public virtual IEnumerator ActivarGUI(float t) {
+	public virtual IEnumerator ActivarGUI(float segundos) {
 		// The delay lets the caller wait for the panel animation before showing the GUI again.
-		yield return new WaitForSeconds(t);
+		yield return new WaitForSeconds(segundos);
 		gui_escena.SetActive(true);
 		boton_informacion.SetActive(true);
 	}
