@@ -199,8 +199,6 @@ public class EfectosCoche : MonoBehaviour
 	
 	
 	public virtual void  EfectosSuperficies (){
-		bool _true = true;
-		
 		if (rueda_delantera_derecha.GetGroundHit(out ground_hit_rueda_delantera_derecha)) 
 		{
 			// The left hit comes from the previous contact check; with that wheel in the air it has
@@ -224,7 +222,7 @@ public class EfectosCoche : MonoBehaviour
 			{
 				script_parametros_coche.EstablecerParametrosWheelColliders(superficie, 5);
 			}
-			else if (haciendo_trompo == _true)
+			else if (haciendo_trompo)
 			{
 				script_parametros_coche.EstablecerParametrosWheelColliders(superficie, 1);
 			}			
@@ -271,11 +269,9 @@ public class EfectosCoche : MonoBehaviour
 	
 	
 	public virtual void  EfectosParticulasDerrape (){
-		bool _true = true;
-		
 		if (sobre_suelo) 
 		{			
-			if (haciendo_trompo == _true) 
+			if (haciendo_trompo) 
 			{	
 				objeto_particulas_derrape_tierra_0.SetActive(true);
 				objeto_particulas_derrape_tierra_1.SetActive(true);
@@ -354,11 +350,9 @@ public class EfectosCoche : MonoBehaviour
 	
 	
 	public virtual void  EfectoTrompo (){		
-		bool _true = true;
-		
 		// Spinning needs the global off-track drift flag and a Base surface; elsewhere it is
 		// cleared without resetting wheel parameters.
-		if (superficie == "Base" && VariablesGlobales.GetDerrapeFueraPista() == _true) 
+		if (superficie == "Base" && VariablesGlobales.GetDerrapeFueraPista()) 
 		{
 			if (Mathf.Abs(ground_hit_rueda_trasera_derecha.sidewaysSlip) >= script_parametros_coche.GetSidewaysSlipMinimoTrompo()) 
 			{				

@@ -103,8 +103,6 @@ public class MenuEstrategia : MonoBehaviour {
 		
 		// Only a touch in the Began phase can mark a button, so a finger dragged onto a button
 		// does not select it.
-		bool b_verdadero = true;
-
 		for (int i=0; i<Input.touchCount; ++i) {
 			
 			if ( Input.GetTouch(i).phase == TouchPhase.Began) {
@@ -300,13 +298,13 @@ public class MenuEstrategia : MonoBehaviour {
 		/////SISTEMA DE PULSADOS///// 
 		//TIRES
 		//hacemos una condicion ors para ver si 
-		if(array_fondos_base_neumaticos_pulsados[0] == b_verdadero || array_fondos_base_neumaticos_pulsados[1] == b_verdadero || array_fondos_base_neumaticos_pulsados[2] == b_verdadero || array_fondos_base_neumaticos_pulsados[3] == b_verdadero || array_fondos_base_neumaticos_pulsados[4] == b_verdadero || array_fondos_base_neumaticos_pulsados[5] == b_verdadero  )
+		if(array_fondos_base_neumaticos_pulsados[0] || array_fondos_base_neumaticos_pulsados[1] || array_fondos_base_neumaticos_pulsados[2] || array_fondos_base_neumaticos_pulsados[3] || array_fondos_base_neumaticos_pulsados[4] || array_fondos_base_neumaticos_pulsados[5]  )
 		{	//buscamos el que esta al true y lo ponemos en color alternativo
 			// If several tyres were marked in the same frame, the highest index wins. It is
 			// highlighted last, but earlier marked buttons also keep the selection colour.
 			for (int k=0; k < array_fondos_base_neumaticos_pulsados.Length; ++k)
 			{	
-				if(array_fondos_base_neumaticos_pulsados[k] == b_verdadero)
+				if(array_fondos_base_neumaticos_pulsados[k])
 				{
 					neumaticos_seleccionados = k; //guardamos el idx de dicho boton
 					array_fondos_base_neumaticos_pulsados[k] = false; // desactivamos dicho boton
@@ -322,11 +320,11 @@ public class MenuEstrategia : MonoBehaviour {
 			ActivarSonidoBoton();
 		}
 		
-		else if(array_botones_mapa_motor_pulsados[0] == b_verdadero || array_botones_mapa_motor_pulsados[1] == b_verdadero || array_botones_mapa_motor_pulsados[2] == b_verdadero)
+		else if(array_botones_mapa_motor_pulsados[0] || array_botones_mapa_motor_pulsados[1] || array_botones_mapa_motor_pulsados[2])
 		{	//buscamos el que esta al true y lo ponemos en color alternativo
 			for (int p=0; p < array_botones_mapa_motor_pulsados.Length; ++p)
 			{	
-				if(array_botones_mapa_motor_pulsados[p] == b_verdadero)
+				if(array_botones_mapa_motor_pulsados[p])
 				{
 					mapa_motor_seleccionado = p; //guardamos el idx de dicho boton
 					array_botones_mapa_motor_pulsados[p] = false; // desactivamos dicho boton
@@ -342,11 +340,11 @@ public class MenuEstrategia : MonoBehaviour {
 			ActivarSonidoBoton();
 		}
 				
-		else if(array_botones_reglajes_pulsados[0] == b_verdadero || array_botones_reglajes_pulsados[1] == b_verdadero || array_botones_reglajes_pulsados[2] == b_verdadero)
+		else if(array_botones_reglajes_pulsados[0] || array_botones_reglajes_pulsados[1] || array_botones_reglajes_pulsados[2])
 		{	//buscamos el que esta al true y lo ponemos en color alternativo
 			for (int r=0; r < array_botones_reglajes_pulsados.Length; ++r)
 			{	
-				if(array_botones_reglajes_pulsados[r] == b_verdadero)
+				if(array_botones_reglajes_pulsados[r])
 				{
 					reglajes_transmision_seleccionado = r; //guardamos el idx de dicho boton
 					array_botones_reglajes_pulsados[r] = false; // desactivamos dicho boton
