@@ -25,19 +25,19 @@ public class Controles : MonoBehaviour {
 	/// <summary>
 	/// Saves the layout (0 to 3) and applies it at once, even while the game is paused.
 	/// </summary>
-	public virtual void ActualizarControles (int i) {
+	public virtual void ActualizarControles (int control) {
 
-		VariablesGlobales.SetControlSeleccionadoGuardado (i);
+		VariablesGlobales.SetControlSeleccionadoGuardado (control);
 
-		boton_acelerador.SetActive (i == 0 || i == 3);
-		boton_frenar.SetActive (i == 0 || i == 3);
-		boton_izquierda.SetActive (i == 0 || i == 1);
-		boton_derecha.SetActive (i == 0 || i == 1);
-		boton_mitad_inferior.SetActive (i == 1);
-		boton_mitad_izquierda.SetActive (i == 2);
-		boton_mitad_derecha.SetActive (i == 2);
-		boton_mitad_izquierda_volante.SetActive (i == 3);
-		boton_mitad_derecha_volante.SetActive (i == 3);
+		boton_acelerador.SetActive (control == 0 || control == 3);
+		boton_frenar.SetActive (control == 0 || control == 3);
+		boton_izquierda.SetActive (control == 0 || control == 1);
+		boton_derecha.SetActive (control == 0 || control == 1);
+		boton_mitad_inferior.SetActive (control == 1);
+		boton_mitad_izquierda.SetActive (control == 2);
+		boton_mitad_derecha.SetActive (control == 2);
+		boton_mitad_izquierda_volante.SetActive (control == 3);
+		boton_mitad_derecha_volante.SetActive (control == 3);
 
 		script_control_camara_acelerometro.ActualizarEfectoGiroAcelerometro ();
 	}

@@ -53,7 +53,7 @@ public class MenuEstrategia : MonoBehaviour {
 
 
 	//Se recibe un booleano del script 
-	public virtual void  SetAbrirMenuEstrategia ( bool b  ){
+	public virtual void  SetAbrirMenuEstrategia ( bool abrir  ){
 		// The argument is ignored, so any call opens the menu on the next Update.
 		abrir_menu_estrategia = true;
 }
@@ -62,9 +62,9 @@ public class MenuEstrategia : MonoBehaviour {
 		return menu_estrategia.gameObject.activeInHierarchy;
 }
 	
-	public virtual void  ActivarBotonEstrategia ( bool b  ){
-		boton_estrategia.gameObject.SetActive(b);
-		guitext_boton_estrategia.gameObject.SetActive(b);
+	public virtual void  ActivarBotonEstrategia ( bool activar  ){
+		boton_estrategia.gameObject.SetActive(activar);
+		guitext_boton_estrategia.gameObject.SetActive(activar);
 }
 
 	
