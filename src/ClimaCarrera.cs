@@ -91,13 +91,13 @@ public class ClimaCarrera : MonoBehaviour {
 
 		if (tiempo_ejecucion_bloque_codigo > 1) {
 
-			float t = tiempo_ejecucion_bloque_codigo;
+			float tiempo_transcurrido = tiempo_ejecucion_bloque_codigo;
 			tiempo_ejecucion_bloque_codigo = 0;
 
 			//Lluvia prevista que todavía no ha empezado
 			if (clima == Clima.lluvioso && !lloviendo && !lluvia_finalizada) {
 
-				tiempo_inicio_lluvia -= t;
+				tiempo_inicio_lluvia -= tiempo_transcurrido;
 
 				if (tiempo_inicio_lluvia <= 0) {
 					tiempo_inicio_lluvia = 0;
@@ -111,7 +111,7 @@ public class ClimaCarrera : MonoBehaviour {
 			//Lloviendo
 			else if (lloviendo) {
 
-				duracion_lluvia -= t;
+				duracion_lluvia -= tiempo_transcurrido;
 
 				if (duracion_lluvia <= 0) {
 					duracion_lluvia = 0;
@@ -126,7 +126,7 @@ public class ClimaCarrera : MonoBehaviour {
 			//Lluvia finalizada: la pista se seca
 			else if (!pista_seca) {
 
-				tiempo_secado_pista -= t;
+				tiempo_secado_pista -= tiempo_transcurrido;
 
 				if (tiempo_secado_pista <= 0) {
 					pista_seca = true;

@@ -16,7 +16,7 @@ public class EfectoTextoProgresivoAsc : MonoBehaviour {
 	
 	private GUIText gui_text ;
 	
-	private float aux=0;
+	private float size_fuente_acumulada=0;
 	
 	public AudioSource sonido_texto_progresivo;
 	
@@ -46,7 +46,7 @@ public class EfectoTextoProgresivoAsc : MonoBehaviour {
 		
 		gui_text.fontSize=0; 
 		
-		aux=0;
+		size_fuente_acumulada=0;
 		
 		iniciar_progresion=true;
 	}
@@ -57,14 +57,14 @@ public class EfectoTextoProgresivoAsc : MonoBehaviour {
 
 			// The size grows by smooth points per second. With a target of 30 and smooth at 60 it
 			// takes 0.5 s. The int cast moves it in whole steps.
-			aux+=smooth*Time.deltaTime;
+			size_fuente_acumulada+=smooth*Time.deltaTime;
 			
-			gui_text.fontSize=(int)aux; 
+			gui_text.fontSize=(int)size_fuente_acumulada; 
 			if(gui_text.fontSize>=size_fuente_definitiva){
 				
 				gui_text.fontSize=(int)size_fuente_definitiva; 
 				iniciar_progresion=false;
-				aux=0;
+				size_fuente_acumulada=0;
 			}
 		}
 	}
