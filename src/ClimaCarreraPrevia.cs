@@ -74,7 +74,6 @@ public class ClimaCarreraPrevia : MonoBehaviour
 	/// </summary>
 	public virtual void ActualizarHUDPrevisionTiempoCarrera(Clima clima, bool lloviendo, bool lluvia_finalizada, float tiempo_inicio, float duracion, float duracion_no_lluvia)
 	{
-		bool verdadero = true;
 		float minutos;
 		if (clima == Clima.lluvioso && !lloviendo && !lluvia_finalizada)
 		{
@@ -86,7 +85,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 			minutos = Mathf.FloorToInt(minutos);
 			guitext_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + minutos + " min";
 		}
-		else if (clima == Clima.lluvioso && lloviendo == verdadero)
+		else if (clima == Clima.lluvioso && lloviendo)
 		{
 			hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[2];
 			hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
@@ -96,7 +95,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 			minutos = Mathf.FloorToInt(minutos);
 			guitext_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + minutos + " min";
 		}
-		else if (clima == Clima.lluvioso && !lloviendo && lluvia_finalizada == verdadero)
+		else if (clima == Clima.lluvioso && !lloviendo && lluvia_finalizada)
 		{
 			hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[1];
 			hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];

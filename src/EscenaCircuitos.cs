@@ -67,7 +67,6 @@ public class EscenaCircuitos : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		for (int i = 0; i < Input.touchCount; i++)
 		{
 			if (Input.GetTouch(i).phase == TouchPhase.Began)
@@ -218,7 +217,7 @@ public class EscenaCircuitos : MonoBehaviour
 						this.boton_atras_pulsado = false;
 					}
 				}
-				else if (this.boton_australia_pulsado == flag)
+				else if (this.boton_australia_pulsado)
 				{
 					// The circuit indices run 0..17 in the order of these branches, not in the
 					// declaration order of the buttons. Any code reading
@@ -226,87 +225,87 @@ public class EscenaCircuitos : MonoBehaviour
 					VariablesGlobales.SetCircuitoEntrenamiento(0);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_malasia_pulsado == flag)
+				else if (this.boton_malasia_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(1);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_china_pulsado == flag)
+				else if (this.boton_china_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(2);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_canada_pulsado == flag)
+				else if (this.boton_canada_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(3);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_spain_pulsado == flag)
+				else if (this.boton_spain_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(4);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_monaco_pulsado == flag)
+				else if (this.boton_monaco_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(5);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_bahrain_pulsado == flag)
+				else if (this.boton_bahrain_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(6);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_turquia_pulsado == flag)
+				else if (this.boton_turquia_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(7);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_gran_bretana_pulsado == flag)
+				else if (this.boton_gran_bretana_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(8);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_hungria_pulsado == flag)
+				else if (this.boton_hungria_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(9);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_belgica_pulsado == flag)
+				else if (this.boton_belgica_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(10);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_italia_pulsado == flag)
+				else if (this.boton_italia_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(11);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_singapur_pulsado == flag)
+				else if (this.boton_singapur_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(12);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_corea_pulsado == flag)
+				else if (this.boton_corea_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(13);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_india_pulsado == flag)
+				else if (this.boton_india_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(14);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_abu_dhabi_pulsado == flag)
+				else if (this.boton_abu_dhabi_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(15);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_usa_pulsado == flag)
+				else if (this.boton_usa_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(16);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));
 				}
-				else if (this.boton_brasil_pulsado == flag)
+				else if (this.boton_brasil_pulsado)
 				{
 					VariablesGlobales.SetCircuitoEntrenamiento(17);
 					base.StartCoroutine(this.CargarEscena("ESCENA_OPCIONES_ENTRENAMIENTO"));

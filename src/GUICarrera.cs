@@ -414,8 +414,6 @@ public class GUICarrera : MonoBehaviour
 	//MÉTODO PARA ACTUALIZAR EL HUD DE LA PREVISIÓN DEL TIEMPO DURANTE LA CARRERA
 	public virtual void ActualizarHUDPrevisionTiempoCarrera(Clima clima, bool lloviendo, bool lluvia_finalizada, float tiempo_inicio, float duracion, float duracion_no_lluvia)
 	{
-		// b is always true, so comparing with it is the same as testing the flag directly.
-		bool b = true;
 		float t;
 		
 		//Comprobamos si el clima es lluvioso pero todavía no ha empezado a llover
@@ -435,7 +433,7 @@ public class GUICarrera : MonoBehaviour
 		else
 		{
 			//Comprobamos si el clima es lluvioso y está lloviendo, actualizamos el HUD correspondiente
-			if(clima == Clima.lluvioso && lloviendo == b)
+			if(clima == Clima.lluvioso && lloviendo)
 			{
 				//Cambiamos la textura de las condiciones climáticas actuales
 				hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[2];
@@ -451,7 +449,7 @@ public class GUICarrera : MonoBehaviour
 			else
 			{
 				//Comprobamos si el clima es lluvioso y la lluvia ya ha terminado, volvemos a actualizar el HUD correspondiente
-				if(clima == Clima.lluvioso && !lloviendo && lluvia_finalizada == b)
+				if(clima == Clima.lluvioso && !lloviendo && lluvia_finalizada)
 				{
 					//Cambiamos la textura de las condiciones climáticas actuales
 					hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[1];

@@ -461,8 +461,6 @@ public class GameLogic : MonoBehaviour {
 	/// </summary>
 	public void EstablecerPuntuaciones () {
 		
-		bool dnf = true;
-		
 		for (int i = 0; i < 12; i ++) {
 			
 			if (array_posiciones_finales_players[i] == 0) {
@@ -530,7 +528,7 @@ public class GameLogic : MonoBehaviour {
 			// computed.
 			if (i == 0) {
 			
-				if (VariablesGlobales.abandonar_carrera == dnf || VariablesGlobales.impacto_mortal) {
+				if (VariablesGlobales.abandonar_carrera || VariablesGlobales.impacto_mortal) {
 				
 					PlayerPrefs.SetInt ("PUNTUACION_PLAYER_0_CIRCUITO_"
 						+ PlayerPrefs.GetInt("CircuitoSiguienteMundial"), 0);
