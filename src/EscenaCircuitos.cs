@@ -78,19 +78,15 @@ public class EscenaCircuitos : MonoBehaviour
 				{
 					this.boton_menu_principal_pulsado = true;
 					Color color = this.boton_menu_principal.color;
-					float num;
-					color.a = (num = 0.3f);
-					Color color2;
-					this.boton_menu_principal.color = (color2 = color);
+					color.a = 0.3f;
+					this.boton_menu_principal.color = color;
 				}
 				else if (this.boton_atras.HitTest(this.input_position) && this.boton_atras.gameObject.activeInHierarchy)
 				{
 					this.boton_atras_pulsado = true;
-					Color color3 = this.boton_atras.color;
-					float num2;
-					color3.a = (num2 = 0.3f);
-					Color color4;
-					this.boton_atras.color = (color4 = color3);
+					Color color = this.boton_atras.color;
+					color.a = 0.3f;
+					this.boton_atras.color = color;
 				}
 				else if (this.boton_australia.HitTest(this.input_position))
 				{
@@ -178,20 +174,16 @@ public class EscenaCircuitos : MonoBehaviour
 					if (this.boton_menu_principal.HitTest(this.input_position))
 					{
 						this.boton_menu_principal_pulsado = false;
-						Color color5 = this.boton_menu_principal.color;
-						float num3;
-						color5.a = (num3 = 0.5f);
-						Color color6;
-						this.boton_menu_principal.color = (color6 = color5);
+						Color color = this.boton_menu_principal.color;
+						color.a = 0.5f;
+						this.boton_menu_principal.color = color;
 						base.StartCoroutine(this.CargarEscena("ESCENA_INTERMEDIA_INTERSTICIAL"));
 					}
 					else
 					{
-						Color color7 = this.boton_menu_principal.color;
-						float num4;
-						color7.a = (num4 = 0.5f);
-						Color color8;
-						this.boton_menu_principal.color = (color8 = color7);
+						Color color = this.boton_menu_principal.color;
+						color.a = 0.5f;
+						this.boton_menu_principal.color = color;
 						this.boton_menu_principal_pulsado = false;
 					}
 				}
@@ -200,20 +192,16 @@ public class EscenaCircuitos : MonoBehaviour
 					if (this.boton_atras.HitTest(this.input_position))
 					{
 						this.boton_atras_pulsado = false;
-						Color color9 = this.boton_atras.color;
-						float num5;
-						color9.a = (num5 = 0.5f);
-						Color color10;
-						this.boton_atras.color = (color10 = color9);
+						Color color = this.boton_atras.color;
+						color.a = 0.5f;
+						this.boton_atras.color = color;
 						base.StartCoroutine(this.CargarEscena("ESCENA_CONFIGURACION_MONOPLAZA"));
 					}
 					else
 					{
-						Color color11 = this.boton_atras.color;
-						float num6;
-						color11.a = (num6 = 0.5f);
-						Color color12;
-						this.boton_atras.color = (color12 = color11);
+						Color color = this.boton_atras.color;
+						color.a = 0.5f;
+						this.boton_atras.color = color;
 						this.boton_atras_pulsado = false;
 					}
 				}
@@ -325,10 +313,8 @@ public class EscenaCircuitos : MonoBehaviour
 			if (!this.boton_menu_principal.HitTest(this.input_position))
 			{
 				Color color = this.boton_menu_principal.color;
-				float num;
-				color.a = (num = 0.5f);
-				Color color2;
-				this.boton_menu_principal.color = (color2 = color);
+				color.a = 0.5f;
+				this.boton_menu_principal.color = color;
 			}
 		}
 	}

@@ -29,10 +29,8 @@ public class LogicaEscenaTrofeos : MonoBehaviour
 				{
 					this.boton_menu_principal_pulsado = true;
 					Color color = this.boton_menu_principal.color;
-					float num;
-					color.a = (num = 0.3f);
-					Color color2;
-					this.boton_menu_principal.color = (color2 = color);
+					color.a = 0.3f;
+					this.boton_menu_principal.color = color;
 				}
 			}
 		}
@@ -51,20 +49,16 @@ public class LogicaEscenaTrofeos : MonoBehaviour
 					if (this.boton_menu_principal.HitTest(this.input_position))
 					{
 						this.boton_menu_principal_pulsado = false;
-						Color color3 = this.boton_menu_principal.color;
-						float num2;
-						color3.a = (num2 = 0.5f);
-						Color color4;
-						this.boton_menu_principal.color = (color4 = color3);
+						Color color = this.boton_menu_principal.color;
+						color.a = 0.5f;
+						this.boton_menu_principal.color = color;
 						base.StartCoroutine(this.CargarEscena("ESCENA_INTERMEDIA_INTERSTICIAL"));
 					}
 					else
 					{
-						Color color5 = this.boton_menu_principal.color;
-						float num3;
-						color5.a = (num3 = 0.5f);
-						Color color6;
-						this.boton_menu_principal.color = (color6 = color5);
+						Color color = this.boton_menu_principal.color;
+						color.a = 0.5f;
+						this.boton_menu_principal.color = color;
 						this.boton_menu_principal_pulsado = false;
 					}
 				}
@@ -80,10 +74,8 @@ public class LogicaEscenaTrofeos : MonoBehaviour
 			if (!this.boton_menu_principal.HitTest(this.input_position))
 			{
 				Color color = this.boton_menu_principal.color;
-				float num;
-				color.a = (num = 0.5f);
-				Color color2;
-				this.boton_menu_principal.color = (color2 = color);
+				color.a = 0.5f;
+				this.boton_menu_principal.color = color;
 			}
 		}
 	}
