@@ -15,24 +15,18 @@ public class CorrectorErrorTouch : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float x;
-		Rect pixelInset;
 		if (aux == 1)
 		{
 			aux = 0;
-			x = guiTexture.pixelInset.x + 1;
 			Rect inset_derecha = guiTexture.pixelInset;
-			inset_derecha.x = x;
-			pixelInset = inset_derecha;
-			guiTexture.pixelInset = pixelInset;
+			inset_derecha.x = guiTexture.pixelInset.x + 1;
+			guiTexture.pixelInset = inset_derecha;
 			return;
 		}
 		aux = 1;
-		x = guiTexture.pixelInset.x - 1;
 		Rect inset_izquierda = guiTexture.pixelInset;
-		inset_izquierda.x = x;
-		pixelInset = inset_izquierda;
-		guiTexture.pixelInset = pixelInset;
+		inset_izquierda.x = guiTexture.pixelInset.x - 1;
+		guiTexture.pixelInset = inset_izquierda;
 	}
 
 	public virtual void Main()

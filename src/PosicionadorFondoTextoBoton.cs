@@ -23,23 +23,19 @@ public class PosicionadorFondoTextoBoton : MonoBehaviour {
 		/// posicionamos de modo que el texto aparezca con el mismo offset en y que el boton
 		//el mismo offset pero referido al centro de donde se encuentra el fondo
 		
-		float gpl2_guitexture_pixeloffset_y= boton.guiTexture.pixelInset.y;
+		float offset_y_boton= boton.guiTexture.pixelInset.y;
 			
 		Rect new_rect = guiTexture.pixelInset;
 			
-		float gpl2_new_rect= gpl2_guitexture_pixeloffset_y;
-			
-		new_rect.y=gpl2_new_rect;
+		new_rect.y=offset_y_boton;
 		guiTexture.pixelInset=new_rect;
 		
 		// This is the vertical centre of this texture. A y of 100 with height 40 gives 120.
-		float v= guiTexture.pixelInset.y + guiTexture.pixelInset.height/2;
+		float centro_vertical= guiTexture.pixelInset.y + guiTexture.pixelInset.height/2;
 		
 		Vector2 new_vector = texto.guiText.pixelOffset;
 			
-		float gpl2_new_vector= v;
-			
-		new_vector.y=gpl2_new_vector;
+		new_vector.y=centro_vertical;
 		texto.guiText.pixelOffset=new_vector;
 	
 	}
