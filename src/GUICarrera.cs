@@ -319,13 +319,13 @@ public class GUICarrera : MonoBehaviour
 			if((i+1) < 10)
 			{
 				//Hacemos el texto del listado de tiempos y la sombra
-				hud_listado_tiempos_clasificacion.text += "0" + (i+1) + "  <color=#ffff00>" + script_cronometro.FormatearTiempo(tiempos[i]) + "</color>"+ "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),(string)VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
-				hud_sombra_listado_tiempos_clasificacion.text += "0" + (i+1) + "  " + script_cronometro.FormatearTiempo(tiempos[i]) + "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),(string)VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
+				hud_listado_tiempos_clasificacion.text += "0" + (i+1) + "  <color=#ffff00>" + script_cronometro.FormatearTiempo(tiempos[i]) + "</color>"+ "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
+				hud_sombra_listado_tiempos_clasificacion.text += "0" + (i+1) + "  " + script_cronometro.FormatearTiempo(tiempos[i]) + "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
 			}
 			else
 			{
-				hud_listado_tiempos_clasificacion.text += "" + (i+1) + "  <color=#ffff00>" + script_cronometro.FormatearTiempo(tiempos[i]) + "</color>"+ "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),(string)VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
-				hud_sombra_listado_tiempos_clasificacion.text += "" + (i+1) + "  " + script_cronometro.FormatearTiempo(tiempos[i]) + "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),(string)VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
+				hud_listado_tiempos_clasificacion.text += "" + (i+1) + "  <color=#ffff00>" + script_cronometro.FormatearTiempo(tiempos[i]) + "</color>"+ "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
+				hud_sombra_listado_tiempos_clasificacion.text += "" + (i+1) + "  " + script_cronometro.FormatearTiempo(tiempos[i]) + "  " + PlayerPrefs.GetString("NombrePilotoIA_"+(i+1),VariablesGlobales.array_nombres_pilotos_predeterminados[i]) + "\n";
 			}
 		}
 	}
