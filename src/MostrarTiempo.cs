@@ -87,13 +87,11 @@ public class MostrarTiempo : MonoBehaviour {
 	/// <summary>
 	/// Same mm:ss:cc layout as the running timer, for any time passed in.
 	/// </summary>
-	public String FormatearTiempo(float t)
+	public String FormatearTiempo(float tiempo)
 	{
-		var cr_tiempo=t;
-		
-		float cr_minutos = (cr_tiempo /60);
-		float cr_segundos = (cr_tiempo % 60);
-		float cr_fraccion=(cr_tiempo * 100 % 100);
+		float cr_minutos = (tiempo /60);
+		float cr_segundos = (tiempo % 60);
+		float cr_fraccion=(tiempo * 100 % 100);
 		
 		var min=(int)cr_minutos;
 		var sec=(int)cr_segundos;
