@@ -83,10 +83,10 @@ public class ControlLucesTraseras : MonoBehaviour {
 	// FUNCION ENCENDER LUCES.
 	//========================
 	
-	public void EncenderLuces(bool b) {
+	public void EncenderLuces(bool encender) {
 		for(int i=0; i<array_luces_traseras.Length; i++) {
-			array_luces_traseras[i].SetActive(b);
-			encendidas = b;
+			array_luces_traseras[i].SetActive(encender);
+			encendidas = encender;
 		}
 	}
 	

@@ -13,12 +13,12 @@ public class MensajePitStopIA{
 	public float duracion;
 	
 	
-	public MensajePitStopIA(string nom_p, int num_p, Texture2D icon_p, Texture2D icon_n, float d){
+	public MensajePitStopIA(string nom_p, int num_p, Texture2D icon_p, Texture2D icon_n, float dur){
 		this.nombre_piloto = nom_p;
 		this.numero_paradas = num_p;
 		this.icono_piloto = icon_p;
 		this.icono_neumatico_montado = icon_n;
-		this.duracion = d;
+		this.duracion = dur;
 	}	
 	
 }

@@ -7,8 +7,8 @@ public class ModificadorEngineTorqueIA : MonoBehaviour {
 	public ModificadorEngineTorqueIA () {	}	
 	public virtual void Start () {
 		//Buscamos el script ClimaCarrera del Object "GameLogic"
-		GameObject aux = GameObject.Find("GameLogic");
-		script_clima_carrera = (ClimaCarrera)aux.GetComponent(typeof(ClimaCarrera));
+		GameObject game_logic = GameObject.Find("GameLogic");
+		script_clima_carrera = (ClimaCarrera)game_logic.GetComponent(typeof(ClimaCarrera));
 		
 	}	
 	/// <summary>

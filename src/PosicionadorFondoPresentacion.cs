@@ -15,9 +15,9 @@ public class PosicionadorFondoPresentacion : MonoBehaviour
 		// Centres the background vertically; a background taller than the screen gets a negative
 		// y.
 		float y = (Screen.height-fondo.guiTexture.pixelInset.height)/2;
-		Rect r = fondo.guiTexture.pixelInset;
-		r.y = y;
-		fondo.guiTexture.pixelInset = r;
+		Rect rect_fondo = fondo.guiTexture.pixelInset;
+		rect_fondo.y = y;
+		fondo.guiTexture.pixelInset = rect_fondo;
 	}
 	
 	public virtual void Main()
