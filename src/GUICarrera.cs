@@ -340,7 +340,7 @@ public class GUICarrera : MonoBehaviour
 	}
 	
 	//MÉTODO QUE ACTUALIZA EL TEXTO DEL AJUSTE ELEGIDO EN EL GARAJE EN EL MOMENTO EN EL QUE ARRANCA LA CARRERA
-	public virtual void ActualizarConfiguracionSeleccionada(TipoMapaMotor m_m, TipoReglajesTransmision r_t)
+	public virtual void ActualizarConfiguracionSeleccionada(TipoMapaMotor mapa_motor_seleccionado, TipoReglajesTransmision reglajes_seleccionados)
 	{
 		string mapa_motor, reglajes_transmision;
 		// An enum value with no matching branch leaves the text null, so that part of the message
@@ -349,19 +349,19 @@ public class GUICarrera : MonoBehaviour
 		reglajes_transmision = null;
 		
 		//Establecemos el nombre del mapa del motor a modo informativo
-		if(m_m == TipoMapaMotor.conservador)
+		if(mapa_motor_seleccionado == TipoMapaMotor.conservador)
 			mapa_motor = TextoJuego.info_mapa_motor_conservador;
-		else if(m_m == TipoMapaMotor.equilibrado)
+		else if(mapa_motor_seleccionado == TipoMapaMotor.equilibrado)
 			mapa_motor = TextoJuego.info_mapa_motor_equilibrado;
-		else if(m_m == TipoMapaMotor.apretar)
+		else if(mapa_motor_seleccionado == TipoMapaMotor.apretar)
 			mapa_motor = TextoJuego.info_mapa_motor_agresivo;
 		
 		//Establecemos el nombre de los reglajes de los reglajes elegidos en el GARAJE a modo informativo
-		if(r_t == TipoReglajesTransmision.recta)
+		if(reglajes_seleccionados == TipoReglajesTransmision.recta)
 			reglajes_transmision = TextoJuego.info_reglajes_transmision_rectas;
-		else if(r_t == TipoReglajesTransmision.equilibrado)
+		else if(reglajes_seleccionados == TipoReglajesTransmision.equilibrado)
 			reglajes_transmision = TextoJuego.info_reglajes_transmision_equilibrado;
-		else if(r_t == TipoReglajesTransmision.curvas)
+		else if(reglajes_seleccionados == TipoReglajesTransmision.curvas)
 			reglajes_transmision = TextoJuego.info_reglajes_transmision_curvas;
 		
 		//Establecemos el mensaje informativo de los reglajes del coche seleccionado en el GARAJE
@@ -370,35 +370,35 @@ public class GUICarrera : MonoBehaviour
 	}
 	
 	//MÉTODO PARA ACTUALIZAR EN EL HUD EL TIPO DE NEUMÁTICO MONTADO EN EL COCHE DEL JUGADOR
-	public virtual void ActualizarHUDTipoNeumaticoMontado(int t_n)
+	public virtual void ActualizarHUDTipoNeumaticoMontado(int tipo_neumatico)
 	{
 		//Comprobamos el tipo de neumático montado por el jugador para sustituir el HUD por el que coincida como es debido
-		if(t_n == 0) //Neumáticos SuperBlandos
+		if(tipo_neumatico == 0) //Neumáticos SuperBlandos
 		{
 			hud_tipo_neumatico.texture = array_texturas_tipo_neumatico_montado[0];
 			texto_neumatico_montado.text = TextoJuego.info_neumaticos_super_blandos;
 		}
-		else if(t_n == 1) //Neumáticos Blandos
+		else if(tipo_neumatico == 1) //Neumáticos Blandos
 		{
 			hud_tipo_neumatico.texture = array_texturas_tipo_neumatico_montado[1];
 			texto_neumatico_montado.text = TextoJuego.info_neumaticos_blandos;
 		}
-		else if(t_n == 2) //Neumáticos Medios
+		else if(tipo_neumatico == 2) //Neumáticos Medios
 		{
 			hud_tipo_neumatico.texture = array_texturas_tipo_neumatico_montado[2];
 			texto_neumatico_montado.text = TextoJuego.info_neumaticos_medios;
 		}
-		else if(t_n == 3) //Neumáticos Duros
+		else if(tipo_neumatico == 3) //Neumáticos Duros
 		{
 			hud_tipo_neumatico.texture = array_texturas_tipo_neumatico_montado[3];
 			texto_neumatico_montado.text = TextoJuego.info_neumaticos_duros;
 		}
-		else if(t_n == 4) //Neumáticos Lluvia-Intermedios
+		else if(tipo_neumatico == 4) //Neumáticos Lluvia-Intermedios
 		{
 			hud_tipo_neumatico.texture = array_texturas_tipo_neumatico_montado[4];
 			texto_neumatico_montado.text = TextoJuego.info_neumaticos_lluvia_intermedios;
 		}
-		else if(t_n == 5) //Neumáticos Lluvia-Extrema
+		else if(tipo_neumatico == 5) //Neumáticos Lluvia-Extrema
 		{
 			hud_tipo_neumatico.texture = array_texturas_tipo_neumatico_montado[5];
 			texto_neumatico_montado.text = TextoJuego.info_neumaticos_lluvia_extrema;
@@ -414,7 +414,7 @@ public class GUICarrera : MonoBehaviour
 	//MÉTODO PARA ACTUALIZAR EL HUD DE LA PREVISIÓN DEL TIEMPO DURANTE LA CARRERA
 	public virtual void ActualizarHUDPrevisionTiempoCarrera(Clima clima, bool lloviendo, bool lluvia_finalizada, float tiempo_inicio, float duracion, float duracion_no_lluvia)
 	{
-		float t;
+		float minutos;
 		
 		//Comprobamos si el clima es lluvioso pero todavía no ha empezado a llover
 		if(clima == Clima.lluvioso && !lloviendo && !lluvia_finalizada)
@@ -426,9 +426,9 @@ public class GUICarrera : MonoBehaviour
 			hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[2];
 			
 			//Actualizamos el GUITexture correspondiente a la duración del tiempo futuro
-			t = tiempo_inicio / 60 * 5;
-			t = Mathf.FloorToInt(t);
-			texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + t + " min";
+			minutos = tiempo_inicio / 60 * 5;
+			minutos = Mathf.FloorToInt(minutos);
+			texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + minutos + " min";
 		}
 		else
 		{
@@ -442,9 +442,9 @@ public class GUICarrera : MonoBehaviour
 				hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
 				
 				//Actualizamos el GUITexture correspondiente a la duración del tiempo futuro
-				t = duracion / 60 * 5;
-				t = Mathf.FloorToInt(t);
-				texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + t + " min";
+				minutos = duracion / 60 * 5;
+				minutos = Mathf.FloorToInt(minutos);
+				texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + minutos + " min";
 			}
 			else
 			{
@@ -458,9 +458,9 @@ public class GUICarrera : MonoBehaviour
 					hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
 					
 					//Actualizamos el GUITexture correspondiente a la duración del tiempo futuro
-					t = duracion_no_lluvia / 60 * 5;
-					t = Mathf.FloorToInt(t);
-					texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + t + " min";
+					minutos = duracion_no_lluvia / 60 * 5;
+					minutos = Mathf.FloorToInt(minutos);
+					texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + minutos + " min";
 				}
 				else
 				{
@@ -474,9 +474,9 @@ public class GUICarrera : MonoBehaviour
 						hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[0];
 						
 						//Actualizamos el GUITexture correspondiente a la duración del tiempo futuro
-						t = duracion_no_lluvia / 60 * 5;
-						t = Mathf.FloorToInt(t);
-						texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + t + " min";
+						minutos = duracion_no_lluvia / 60 * 5;
+						minutos = Mathf.FloorToInt(minutos);
+						texto_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + minutos + " min";
 					}
 				}
 			}
@@ -493,18 +493,18 @@ public class GUICarrera : MonoBehaviour
 	}
 	
 	//MÉTODO QUE DESACTIVA EL HUD DEL ESTADO DE LA PISTA TRAS EL TIEMPO INDICADO
-	public virtual IEnumerator DesactivarHUDEstadoPista(object t)
+	public virtual IEnumerator DesactivarHUDEstadoPista(object segundos)
 	{
 		// The delay comes in as an object, so it can be started from a name-based call, and it is
 		// converted to float here.
-		yield return new WaitForSeconds(System.Convert.ToSingle(t));
+		yield return new WaitForSeconds(System.Convert.ToSingle(segundos));
 		hud_estado_pista.gameObject.SetActive(false);
 	}
 	
 	//MÉTODO QUE VERIFICA EL TIEMPO DURANTE EL CUAL DURA EN PANTALLA EL MENSAJE
-	public virtual IEnumerator DisminuirAlpha(float t)
+	public virtual IEnumerator DisminuirAlpha(float segundos)
 	{
-		yield return new WaitForSeconds(t);
+		yield return new WaitForSeconds(segundos);
 		disminuir_alpha = true;
 	}
 	
@@ -583,20 +583,20 @@ public class GUICarrera : MonoBehaviour
 	//MÉTODO PARA MOSTRAR LA INFORMACIÓN DEL FINAL DE LA CARRERA
 	public virtual void ActivarHUDFinalCarrera(int pos)
 	{
-		string s = null;
+		string sufijo = null;
 		
 		// pos counts from zero. 0 becomes "1 st" and 10 becomes "11 th".
 		if(pos == 0)
-			s = "st";
+			sufijo = "st";
 		else if(pos == 1)
-			s = "nd";
+			sufijo = "nd";
 		else if(pos == 2)
-			s = "rd";
+			sufijo = "rd";
 		else
-			s = "th";
+			sufijo = "th";
 		
 		//Edición del mensaje recibido
-		texto_mensaje.text = "Finish  " + (pos + 1).ToString() + " " + s;
+		texto_mensaje.text = "Finish  " + (pos + 1).ToString() + " " + sufijo;
 		texto_linea_final_carrera.text = "__________";
 		// Uses the exact chronometer text for the final time, not the rounded lap text.
 		texto_tiempo_final_carrera.text = "Time: " + script_cronometro.TiempoCronoTextoExacto().ToString();
@@ -618,19 +618,19 @@ public class GUICarrera : MonoBehaviour
 	//MÉTODO PARA MOSTRAR LA INFORMACIÓN DEL FINAL DE LA CLASIFICACIÓN
 	public virtual void ActivarHUDFinalClasificacion(int pos)
 	{
-		string s = null;
+		string sufijo = null;
 		
 		if(pos == 0)
-			s = "st";
+			sufijo = "st";
 		else if(pos == 1)
-			s = "nd";
+			sufijo = "nd";
 		else if(pos == 2)
-			s = "rd";
+			sufijo = "rd";
 		else
-			s = "th";
+			sufijo = "th";
 		
 		//Edición del mensaje recibido
-		texto_mensaje.text = (pos + 1).ToString() + " " + s + "\nFinish Classification";
+		texto_mensaje.text = (pos + 1).ToString() + " " + sufijo + "\nFinish Classification";
 		
 		//Edición de los elementos de la sombra
 		texto_mensaje_sombra.text =  texto_mensaje.text;
@@ -645,7 +645,7 @@ public class GUICarrera : MonoBehaviour
 	}
 	
 	//MÉTODO PARA MOSTRAR UN MENSAJE EN EL CENTRO DE LA PANTALLA EN UN TIEMPO CONCRETO
-	public virtual void MostrarMensajeCentral(string texto, float t)
+	public virtual void MostrarMensajeCentral(string texto, float segundos)
 	{
 		texto_mensaje.gameObject.SetActive(true);
 		texto_mensaje.text = texto;
@@ -656,13 +656,13 @@ public class GUICarrera : MonoBehaviour
 		
 		// Each call starts its own timer. An earlier timer can hide a newer message before that
 		// message's own time is up.
-		StartCoroutine(DesactivarMensajeCentral(t));
+		StartCoroutine(DesactivarMensajeCentral(segundos));
 	}
 	
 	//MÉTODO PARA DESACTIVAR EL MENSAJE CENTRAL TRAS EL TIEMPO INDICADO
-	public virtual IEnumerator DesactivarMensajeCentral(float t)
+	public virtual IEnumerator DesactivarMensajeCentral(float segundos)
 	{
-		yield return new WaitForSeconds(t);
+		yield return new WaitForSeconds(segundos);
 		texto_mensaje.gameObject.SetActive(false);
 		//Aplicamos al mismo tiempo a la sombra
 		texto_mensaje_sombra.gameObject.SetActive(false);
