@@ -32,7 +32,7 @@ public class GameLogic : MonoBehaviour {
 	/// Next counter value the player must reach. It advances by one each time it is matched, so
 	/// each counter step is handled once.
 	/// </summary>
-	private int i = 1;
+	private int contador_esperado = 1;
 	private int lap = 1;
 	
 	private GameObject player;
@@ -115,12 +115,12 @@ public class GameLogic : MonoBehaviour {
 				script_cronometro.Cronometro();
 			}
 		
-			// The counter must equal i exactly. If it ever skips a value between frames, the check
-			// stops matching for good.
-			if (array_variables_contador[0] == i) {
+			// The counter must equal contador_esperado exactly. If it ever skips a value between
+			// frames, the check stops matching for good.
+			if (array_variables_contador[0] == contador_esperado) {
 			
 				// Ten counter steps make one lap. Lap 1 ends at 11, lap 2 at 21.
-				if (i == 10 * lap + 1) {
+				if (contador_esperado == 10 * lap + 1) {
 					lap ++;
 					
 					if (VariablesGlobales.tiempo_vuelta_rapida > script_cronometro.TiempoCronoNumerico()) {
@@ -133,7 +133,7 @@ public class GameLogic : MonoBehaviour {
 					VariablesGlobales.numero_total_vuelta_rapida ++;
 				}
 			
-				i ++;
+				contador_esperado ++;
 			}
 			
 		}
@@ -151,9 +151,9 @@ public class GameLogic : MonoBehaviour {
 					script_cronometro.Cronometro();
 				}
 			
-				if (array_variables_contador[0] == i) {
+				if (array_variables_contador[0] == contador_esperado) {
 				
-					if (i == 10 * lap + 1) {
+					if (contador_esperado == 10 * lap + 1) {
 						lap ++;
 						
 						if (VariablesGlobales.tiempo_vuelta_rapida > script_cronometro.TiempoCronoNumerico()) {
@@ -166,7 +166,7 @@ public class GameLogic : MonoBehaviour {
 						VariablesGlobales.numero_total_vuelta_rapida ++;
 					}
 				
-					i ++;
+					contador_esperado ++;
 				}
 				
 				// This is started every frame. It stays single-shot because the coroutine sets
@@ -191,34 +191,35 @@ public class GameLogic : MonoBehaviour {
 					script_cronometro.Cronometro();
 				}
 		
-				if (array_variables_contador[0] == i) {
+				if (array_variables_contador[0] == contador_esperado) {
 				
 					// Place = 1 + number of rivals whose counter is at least the player's. A tie
 					// counts against the player.
 					posicion_carrera_player = 1;
 					
-					if (array_variables_contador[1] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[2] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[3] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[4] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[5] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[6] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[7] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[8] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[9] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[10] >= i) {posicion_carrera_player ++;}
-					if (array_variables_contador[11] >= i) {posicion_carrera_player ++;}
+					if (array_variables_contador[1] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[2] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[3] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[4] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[5] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[6] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[7] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[8] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[9] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[10] >= contador_esperado) {posicion_carrera_player ++;}
+					if (array_variables_contador[11] >= contador_esperado) {posicion_carrera_player ++;}
 				
-					// Fires on entering the last lap. With 3 laps, it fires when i reaches 21.
-					if (i == 10 * (VariablesGlobales.numero_vueltas_seleccionadas - 1) + 1) {
+					// Fires on entering the last lap. With 3 laps, it fires when contador_esperado
+					// reaches 21.
+					if (contador_esperado == 10 * (VariablesGlobales.numero_vueltas_seleccionadas - 1) + 1) {
 						script_informacion_gui_carrera.MostrarMensajeCentral (TextoJuego.ultima_vuelta, 3.0f);
 					}
 				
-					if (i == 10 * lap + 1) {
+					if (contador_esperado == 10 * lap + 1) {
 						lap ++;
 					}
 				
-					i ++;
+					contador_esperado ++;
 				}
 				
 				if (final_carrera == false) {
