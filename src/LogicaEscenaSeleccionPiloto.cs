@@ -83,19 +83,15 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 				{
 					this.boton_menu_principal_pulsado = true;
 					Color color = this.boton_menu_principal.color;
-					float num;
-					color.a = (num = 0.3f);
-					Color color2;
-					this.boton_menu_principal.color = (color2 = color);
+					color.a = 0.3f;
+					this.boton_menu_principal.color = color;
 				}
 				else if (this.boton_escribir_nombre.HitTest(this.input_position) && this.boton_escribir_nombre.gameObject.activeInHierarchy)
 				{
 					this.boton_escribir_nombre_pulsado = true;
 					Color color3 = this.boton_escribir_nombre.color;
-					float num2;
-					color3.a = (num2 = 0.3f);
-					Color color4;
-					this.boton_escribir_nombre.color = (color4 = color3);
+					color3.a = 0.3f;
+					this.boton_escribir_nombre.color = color3;
 					this.ActivarSonidoBoton();
 				}
 				else
@@ -108,10 +104,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 						{
 							this.array_bordes_seleccion_iconos_pulsados[j] = true;
 							Color color5 = this.array_bordes_seleccion_iconos[j].color;
-							float num3;
-							color5.a = (num3 = 0.3f);
-							Color color6;
-							this.array_bordes_seleccion_iconos[j].color = (color6 = color5);
+							color5.a = 0.3f;
+							this.array_bordes_seleccion_iconos[j].color = color5;
 						}
 					}
 				}
@@ -131,10 +125,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					{
 						this.boton_menu_principal_pulsado = false;
 						Color color7 = this.boton_menu_principal.color;
-						float num4;
-						color7.a = (num4 = 0.5f);
-						Color color8;
-						this.boton_menu_principal.color = (color8 = color7);
+						color7.a = 0.5f;
+						this.boton_menu_principal.color = color7;
 						// The name is saved before the scene changes, because Awake reads it back
 						// from PlayerPrefs on the next visit.
 						PlayerPrefs.SetString("NombrePiloto", this.guitext_nombre.text);
@@ -143,10 +135,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					else
 					{
 						Color color9 = this.boton_menu_principal.color;
-						float num5;
-						color9.a = (num5 = 0.5f);
-						Color color10;
-						this.boton_menu_principal.color = (color10 = color9);
+						color9.a = 0.5f;
+						this.boton_menu_principal.color = color9;
 						this.boton_menu_principal_pulsado = false;
 					}
 				}
@@ -156,10 +146,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					{
 						this.boton_escribir_nombre_pulsado = false;
 						Color color11 = this.boton_escribir_nombre.color;
-						float num6;
-						color11.a = (num6 = 0.5f);
-						Color color12;
-						this.boton_escribir_nombre.color = (color12 = color11);
+						color11.a = 0.5f;
+						this.boton_escribir_nombre.color = color11;
 						// The keyboard opens with an empty string. The labels are refreshed from
 						// its text every frame at the end of Update.
 						this.keyboard = TouchScreenKeyboard.Open(string.Empty, TouchScreenKeyboardType.Default, false, false, false, true);
@@ -168,10 +156,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					{
 						this.boton_escribir_nombre_pulsado = false;
 						Color color13 = this.boton_escribir_nombre.color;
-						float num7;
-						color13.a = (num7 = 0.5f);
-						Color color14;
-						this.boton_escribir_nombre.color = (color14 = color13);
+						color13.a = 0.5f;
+						this.boton_escribir_nombre.color = color13;
 					}
 				}
 				else
@@ -184,10 +170,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 							{
 								this.array_bordes_seleccion_iconos_pulsados[j] = false;
 								Color color15 = this.array_bordes_seleccion_iconos[j].color;
-								float num8;
-								color15.a = (num8 = 0.5f);
-								Color color16;
-								this.array_bordes_seleccion_iconos[j].color = (color16 = color15);
+								color15.a = 0.5f;
+								this.array_bordes_seleccion_iconos[j].color = color15;
 								this.ActivarSonidoBoton();
 								this.ActivarBordeSeleccionIconos(j);
 							}
@@ -195,10 +179,8 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 							{
 								this.array_bordes_seleccion_iconos_pulsados[j] = false;
 								Color color17 = this.array_bordes_seleccion_iconos[j].color;
-								float num9;
-								color17.a = (num9 = 0.5f);
-								Color color18;
-								this.array_bordes_seleccion_iconos[j].color = (color18 = color17);
+								color17.a = 0.5f;
+								this.array_bordes_seleccion_iconos[j].color = color17;
 							}
 						}
 					}
@@ -223,18 +205,14 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 			if (!this.boton_menu_principal.HitTest(this.input_position))
 			{
 				Color color = this.boton_menu_principal.color;
-				float num;
-				color.a = (num = 0.5f);
-				Color color2;
-				this.boton_menu_principal.color = (color2 = color);
+				color.a = 0.5f;
+				this.boton_menu_principal.color = color;
 			}
 			if (!this.boton_escribir_nombre.HitTest(this.input_position))
 			{
 				Color color3 = this.boton_escribir_nombre.color;
-				float num2;
-				color3.a = (num2 = 0.5f);
-				Color color4;
-				this.boton_escribir_nombre.color = (color4 = color3);
+				color3.a = 0.5f;
+				this.boton_escribir_nombre.color = color3;
 			}
 		}
 	}
