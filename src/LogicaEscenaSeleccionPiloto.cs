@@ -69,8 +69,6 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// flag is always true. The "== flag" checks below behave like plain bool tests.
-		bool flag = true;
 		for (int i = 0; i < Input.touchCount; i++)
 		{
 			if (Input.GetTouch(i).phase == TouchPhase.Began)
@@ -140,7 +138,7 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 						this.boton_menu_principal_pulsado = false;
 					}
 				}
-				else if (this.boton_escribir_nombre_pulsado == flag)
+				else if (this.boton_escribir_nombre_pulsado)
 				{
 					if (this.boton_escribir_nombre.HitTest(this.input_position))
 					{
@@ -164,7 +162,7 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 				{
 					for (int j = 0; j < this.array_bordes_seleccion_iconos.Length; j++)
 					{
-						if (this.array_bordes_seleccion_iconos_pulsados[j] == flag)
+						if (this.array_bordes_seleccion_iconos_pulsados[j])
 						{
 							if (this.array_bordes_seleccion_iconos[j].HitTest(this.input_position))
 							{
