@@ -87,9 +87,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 				else if (this.boton_escribir_nombre.HitTest(this.input_position) && this.boton_escribir_nombre.gameObject.activeInHierarchy)
 				{
 					this.boton_escribir_nombre_pulsado = true;
-					Color color3 = this.boton_escribir_nombre.color;
-					color3.a = 0.3f;
-					this.boton_escribir_nombre.color = color3;
+					Color color = this.boton_escribir_nombre.color;
+					color.a = 0.3f;
+					this.boton_escribir_nombre.color = color;
 					this.ActivarSonidoBoton();
 				}
 				else
@@ -101,9 +101,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 						if (this.array_bordes_seleccion_iconos[j].HitTest(this.input_position))
 						{
 							this.array_bordes_seleccion_iconos_pulsados[j] = true;
-							Color color5 = this.array_bordes_seleccion_iconos[j].color;
-							color5.a = 0.3f;
-							this.array_bordes_seleccion_iconos[j].color = color5;
+							Color color = this.array_bordes_seleccion_iconos[j].color;
+							color.a = 0.3f;
+							this.array_bordes_seleccion_iconos[j].color = color;
 						}
 					}
 				}
@@ -122,9 +122,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					if (this.boton_menu_principal.HitTest(this.input_position))
 					{
 						this.boton_menu_principal_pulsado = false;
-						Color color7 = this.boton_menu_principal.color;
-						color7.a = 0.5f;
-						this.boton_menu_principal.color = color7;
+						Color color = this.boton_menu_principal.color;
+						color.a = 0.5f;
+						this.boton_menu_principal.color = color;
 						// The name is saved before the scene changes, because Awake reads it back
 						// from PlayerPrefs on the next visit.
 						PlayerPrefs.SetString("NombrePiloto", this.guitext_nombre.text);
@@ -132,9 +132,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					}
 					else
 					{
-						Color color9 = this.boton_menu_principal.color;
-						color9.a = 0.5f;
-						this.boton_menu_principal.color = color9;
+						Color color = this.boton_menu_principal.color;
+						color.a = 0.5f;
+						this.boton_menu_principal.color = color;
 						this.boton_menu_principal_pulsado = false;
 					}
 				}
@@ -143,9 +143,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					if (this.boton_escribir_nombre.HitTest(this.input_position))
 					{
 						this.boton_escribir_nombre_pulsado = false;
-						Color color11 = this.boton_escribir_nombre.color;
-						color11.a = 0.5f;
-						this.boton_escribir_nombre.color = color11;
+						Color color = this.boton_escribir_nombre.color;
+						color.a = 0.5f;
+						this.boton_escribir_nombre.color = color;
 						// The keyboard opens with an empty string. The labels are refreshed from
 						// its text every frame at the end of Update.
 						this.keyboard = TouchScreenKeyboard.Open(string.Empty, TouchScreenKeyboardType.Default, false, false, false, true);
@@ -153,9 +153,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 					else
 					{
 						this.boton_escribir_nombre_pulsado = false;
-						Color color13 = this.boton_escribir_nombre.color;
-						color13.a = 0.5f;
-						this.boton_escribir_nombre.color = color13;
+						Color color = this.boton_escribir_nombre.color;
+						color.a = 0.5f;
+						this.boton_escribir_nombre.color = color;
 					}
 				}
 				else
@@ -167,18 +167,18 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 							if (this.array_bordes_seleccion_iconos[j].HitTest(this.input_position))
 							{
 								this.array_bordes_seleccion_iconos_pulsados[j] = false;
-								Color color15 = this.array_bordes_seleccion_iconos[j].color;
-								color15.a = 0.5f;
-								this.array_bordes_seleccion_iconos[j].color = color15;
+								Color color = this.array_bordes_seleccion_iconos[j].color;
+								color.a = 0.5f;
+								this.array_bordes_seleccion_iconos[j].color = color;
 								this.ActivarSonidoBoton();
 								this.ActivarBordeSeleccionIconos(j);
 							}
 							else
 							{
 								this.array_bordes_seleccion_iconos_pulsados[j] = false;
-								Color color17 = this.array_bordes_seleccion_iconos[j].color;
-								color17.a = 0.5f;
-								this.array_bordes_seleccion_iconos[j].color = color17;
+								Color color = this.array_bordes_seleccion_iconos[j].color;
+								color.a = 0.5f;
+								this.array_bordes_seleccion_iconos[j].color = color;
 							}
 						}
 					}
@@ -208,9 +208,9 @@ public class LogicaEscenaSeleccionPiloto : MonoBehaviour
 			}
 			if (!this.boton_escribir_nombre.HitTest(this.input_position))
 			{
-				Color color3 = this.boton_escribir_nombre.color;
-				color3.a = 0.5f;
-				this.boton_escribir_nombre.color = color3;
+				Color color = this.boton_escribir_nombre.color;
+				color.a = 0.5f;
+				this.boton_escribir_nombre.color = color;
 			}
 		}
 	}
