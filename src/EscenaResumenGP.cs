@@ -43,10 +43,10 @@ public class EscenaResumenGP : MonoBehaviour
 
         // Scores are kept as 12 drivers by 18 circuits; row 0 is the player, which the win check
         // and the podium's index 0 rely on.
-        matriz_puntuaciones = (int[,]) System.Array.CreateInstance(typeof(int), new int[] { 12, 18 });
+        matriz_puntuaciones = new int[12, 18];
         // A fresh 12-slot int array, so the totals summed in CalcularPuntuacionTotal start from
         // zero.
-        array_puntuaciones_totales = new Array(12).ToBuiltin(typeof(int)) as int[];
+        array_puntuaciones_totales = new int[12];
         array_puntos_totales = new Array(12);
 
         // Totals must be filled before the championship check below reads them, so this call has
