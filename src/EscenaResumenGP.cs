@@ -166,13 +166,12 @@ public class EscenaResumenGP : MonoBehaviour
     /// </summary>
     public virtual void EstablecerDineroConseguido()
     {
-        bool abandonado_carrera = true;
         if (VariablesGlobales.posicion_player_ultima_carrera == 0) dinero_conseguido = 100000;
         else if (VariablesGlobales.posicion_player_ultima_carrera == 1) dinero_conseguido = 50000;
         else if (VariablesGlobales.posicion_player_ultima_carrera == 2) dinero_conseguido = 25000;
         else if (VariablesGlobales.posicion_player_ultima_carrera > 2) dinero_conseguido = 10000;
         // This runs last so that abandoning zeroes the prize whatever the finishing place was.
-        if (VariablesGlobales.abandonar_carrera == abandonado_carrera || VariablesGlobales.impacto_mortal) dinero_conseguido = 0;
+        if (VariablesGlobales.abandonar_carrera || VariablesGlobales.impacto_mortal) dinero_conseguido = 0;
     }
 
     /// <summary>
