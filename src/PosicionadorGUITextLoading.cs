@@ -21,9 +21,7 @@ public class PosicionadorGUITextLoading : MonoBehaviour {
 		
 		Vector2 new_vector = guiText.pixelOffset;
 		
-		float gpl2_new_vector= formula;
-		
-		new_vector.y=gpl2_new_vector;
+		new_vector.y=formula;
 		guiText.pixelOffset=new_vector;
 	}
 }

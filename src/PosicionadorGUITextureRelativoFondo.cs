@@ -24,9 +24,7 @@ public class PosicionadorGUITextureRelativoFondo : MonoBehaviour {
 		
 		Rect new_rect = guiTexture.pixelInset;
 		 
-		float gpl2_new_rect= vertical_medio;
-		
-		new_rect.y=gpl2_new_rect;
+		new_rect.y=vertical_medio;
 		guiTexture.pixelInset=new_rect;
 		
 	}
