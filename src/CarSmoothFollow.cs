@@ -27,16 +27,16 @@ public class CarSmoothFollow : MonoBehaviour {
 	// FUNCIONES PARA SELECCIONAR ALTURA Y DISTANCIA.
 	//============================================
 	
-	public void SetAltura(float a){
-		 altura = a;
+	public void SetAltura(float nueva_altura){
+		 altura = nueva_altura;
 	}
 	 
-	public void SetDistancia(float d) {
-		distancia = d;
+	public void SetDistancia(float nueva_distancia) {
+		distancia = nueva_distancia;
 	}
 	
-	public void SetTarget(Transform t) {
-		target = t;
+	public void SetTarget(Transform nuevo_target) {
+		target = nuevo_target;
 	}
 	
 	

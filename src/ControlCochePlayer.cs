@@ -89,8 +89,8 @@ public class ControlCochePlayer : MonoBehaviour {
   /// </summary>
   private bool mostrar_prueba_velocidad = true;
 
-  public virtual void SetPitStop(bool b) {
-    pit_stop = b;
+  public virtual void SetPitStop(bool en_pit_stop) {
+    pit_stop = en_pit_stop;
   }
 
   public virtual int GetMarchaActual() {
@@ -465,9 +465,9 @@ public class ControlCochePlayer : MonoBehaviour {
     return giro_maximo;
   }
 
-  public virtual void EnderezarVehiculo(float g) {
+  public virtual void EnderezarVehiculo(float giro) {
 	  // Divides the last angle to apply a partial counter-steer, not a full reversal.
-	  rueda_delantera_izquierda.steerAngle = -g / script_parametros_coche.GetDivisorEnderezarDireccion();
+	  rueda_delantera_izquierda.steerAngle = -giro / script_parametros_coche.GetDivisorEnderezarDireccion();
 	  rueda_delantera_derecha.steerAngle = rueda_delantera_izquierda.steerAngle;
   }
   

@@ -60,9 +60,9 @@ public class EntradaPitStopIA : MonoBehaviour
 		}
 	}
 	
-	public virtual IEnumerator  FinalizarPitStop ( float t   )
+	public virtual IEnumerator  FinalizarPitStop ( float tiempo_espera   )
 	{
-		yield return new WaitForSeconds (t);
+		yield return new WaitForSeconds (tiempo_espera);
 		
 		// The car is released after tiempo_parada, but it is treated as out of the pit lane only
 		// two seconds later.
@@ -78,9 +78,9 @@ public class EntradaPitStopIA : MonoBehaviour
 		StartCoroutine (RestablecerColliderDetector (10.0f));
 	}
 
-	public virtual IEnumerator  RestablecerColliderDetector ( float t   )
+	public virtual IEnumerator  RestablecerColliderDetector ( float tiempo_espera   )
 	{
-		yield return new WaitForSeconds (t);
+		yield return new WaitForSeconds (tiempo_espera);
 		
 		((Collider) GetComponent (typeof (Collider))).enabled = true;
 	}
