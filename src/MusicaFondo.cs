@@ -15,14 +15,14 @@ public class MusicaFondo : MonoBehaviour {
 	DontDestroyOnLoad(this.gameObject);
 	
 	//Comprobar que no hay otro obj igual ya creado
-	GameObject[] objetoGame;
+	GameObject[] objetos_musica_fondo;
 
 	// The first music object survives scene loads; a copy that finds another tagged one destroys
 	// itself.
-	objetoGame = GameObject.FindGameObjectsWithTag("ObjetoMusicaFondo");
+	objetos_musica_fondo = GameObject.FindGameObjectsWithTag("ObjetoMusicaFondo");
 
 	//Si hay mas de uno, destruye el nuevo
-	if((objetoGame).Length>1){
+	if((objetos_musica_fondo).Length>1){
 		
 		Destroy(this.gameObject);
 	
