@@ -58,8 +58,8 @@ public class LogicaEscenaConfiguracionParrilla : UnityEngine.MonoBehaviour
 	{
 		// Both arrays are fixed at 11 entries, one per computer driver. Every loop and index in
 		// this class assumes that count.
-		array_botones_escribir_nombres_pulsado = (bool[])new UnityScript.Lang.Array(11).ToBuiltin(typeof(bool));
-		array_colores_seleccionados = (int[])new UnityScript.Lang.Array(11).ToBuiltin(typeof(int));
+		array_botones_escribir_nombres_pulsado = new bool[11];
+		array_colores_seleccionados = new int[11];
 
 		int contador_colores_ia_2 = 0;
 		for (int contador_colores_ia = 0; contador_colores_ia < 11; contador_colores_ia++) 
