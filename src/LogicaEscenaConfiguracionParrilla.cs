@@ -61,17 +61,17 @@ public class LogicaEscenaConfiguracionParrilla : UnityEngine.MonoBehaviour
 		array_botones_escribir_nombres_pulsado = new bool[11];
 		array_colores_seleccionados = new int[11];
 
-		int contador_colores_ia_2 = 0;
+		int color_predeterminado = 0;
 		for (int contador_colores_ia = 0; contador_colores_ia < 11; contador_colores_ia++) 
 		{
 			// Default colours cycle through the eight swatches per row: drivers 1 to 8 get 0 to 7,
 			// then the counter restarts so drivers 9, 10 and 11 get 0, 1 and 2.
-			if (contador_colores_ia == 8) contador_colores_ia_2 = 0;
+			if (contador_colores_ia == 8) color_predeterminado = 0;
 			// Keys are 1-based ("ColorCocheIA_1" to "ColorCocheIA_11") while the array is 0-based,
 			// so driver index 4 reads "ColorCocheIA_5". The stored value is used directly as a
 			// swatch index in PosicionarMarcadoColores, so it must stay in 0..7.
-			array_colores_seleccionados[contador_colores_ia] = UnityEngine.PlayerPrefs.GetInt("ColorCocheIA_" + (contador_colores_ia + 1), contador_colores_ia_2);
-			contador_colores_ia_2++;
+			array_colores_seleccionados[contador_colores_ia] = UnityEngine.PlayerPrefs.GetInt("ColorCocheIA_" + (contador_colores_ia + 1), color_predeterminado);
+			color_predeterminado++;
 		}
 		
 		for (int contador_nombres = 0; contador_nombres < 11; contador_nombres ++) 
