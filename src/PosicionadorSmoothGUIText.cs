@@ -50,23 +50,15 @@ public class PosicionadorSmoothGUIText : MonoBehaviour {
 		if(volver_inicio_al_desactivar){
 		
 		
-		float smooth_en_x = posicion_inicial.x;
+		Vector2 posicion_guitext = guiText.pixelOffset;
 		
-		Vector2 gpl2_vector = guiText.pixelOffset;
+		posicion_guitext.x=posicion_inicial.x;
+		guiText.pixelOffset= posicion_guitext;
 		
-		float gpl2_smooth= smooth_en_x;
+		posicion_guitext = guiText.pixelOffset;
 		
-		gpl2_vector.x=gpl2_smooth;
-		guiText.pixelOffset= gpl2_vector;
-		
-		float smooth_en_y = posicion_inicial.y;
-		
-		Vector2 gpl2_vector2 = guiText.pixelOffset;
-		
-		float gpl2_smooth2= smooth_en_y;
-		
-		gpl2_vector2.y=gpl2_smooth2;
-		guiText.pixelOffset= gpl2_vector2;
+		posicion_guitext.y=posicion_inicial.y;
+		guiText.pixelOffset= posicion_guitext;
 		}
 	}
 	
@@ -85,23 +77,15 @@ public class PosicionadorSmoothGUIText : MonoBehaviour {
 				smooth*Time.deltaTime );
 			
 			
-			float smooth_en_x = vector_objetivo.x;
+			Vector2 posicion_guitext = guiText.pixelOffset;
 			
-			Vector2 gpl2_vector = guiText.pixelOffset;
+			posicion_guitext.x=vector_objetivo.x;
+			guiText.pixelOffset= posicion_guitext;
 			
-			float gpl2_smooth= smooth_en_x;
+			posicion_guitext = guiText.pixelOffset;
 			
-			gpl2_vector.x=gpl2_smooth;
-			guiText.pixelOffset= gpl2_vector;
-			
-			float smooth_en_y = vector_objetivo.y;
-			
-			Vector2 gpl2_vector2 = guiText.pixelOffset;
-			
-			float gpl2_smooth2= smooth_en_y;
-			
-			gpl2_vector2.y=gpl2_smooth2;
-			guiText.pixelOffset= gpl2_vector2;
+			posicion_guitext.y=vector_objetivo.y;
+			guiText.pixelOffset= posicion_guitext;
 			
 		}
 	}
@@ -112,12 +96,10 @@ public class PosicionadorSmoothGUIText : MonoBehaviour {
 			if(guiText.color.a < 1) {
 				
 				// 0.02 per fixed step takes 1 s from 0 to 1 at a 0.02 s step.
-				float gpl2 = guiText.color.a + 0.02f;
-			
-				Color gpl2_color = guiText.color;
+				Color color_guitext = guiText.color;
 
-				gpl2_color.a=gpl2;
-				guiText.color=gpl2_color;
+				color_guitext.a=guiText.color.a + 0.02f;
+				guiText.color=color_guitext;
 		
 			} else if(guiText.color.a >= 1f){
 				aumentar_alpha=false;
