@@ -19,21 +19,17 @@ public class PosicionadorGUITextRelativoFondoUpdate : MonoBehaviour {
 		float vector_medio_anchura_fondo =  fondo.guiTexture.pixelInset.x+
 										(fondo.guiTexture.pixelInset.width/2);
 		
-		Vector2 new_vector = guiText.guiText.pixelOffset;
+		Vector2 posicion_guitext = guiText.guiText.pixelOffset;
 		
-		float gpl2_new_vector= vector_medio_anchura_fondo;
-		
-		new_vector.x=gpl2_new_vector;
-		guiText.guiText.pixelOffset=new_vector;
+		posicion_guitext.x=vector_medio_anchura_fondo;
+		guiText.guiText.pixelOffset=posicion_guitext;
 		
 		float vector_medio_altura_fondo =  fondo.guiTexture.pixelInset.y+
 										(fondo.guiTexture.pixelInset.height/2);
 		
-		Vector2 gpl2_new_vector2 = guiText.guiText.pixelOffset;
+		posicion_guitext = guiText.guiText.pixelOffset;
 		
-		float gpl2_new_vector2_2= vector_medio_altura_fondo;
-		
-		gpl2_new_vector2.y=gpl2_new_vector2_2;
-		guiText.guiText.pixelOffset=gpl2_new_vector2;
+		posicion_guitext.y=vector_medio_altura_fondo;
+		guiText.guiText.pixelOffset=posicion_guitext;
 	}
 }
