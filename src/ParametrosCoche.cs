@@ -116,12 +116,11 @@ public class ParametrosCoche : MonoBehaviour
 		PlayerPrefs.SetFloat("SensibilidadControles", sensibilidad_controles);
 	}
 
-	public virtual void SetAyudaDireccion (bool b)
+	public virtual void SetAyudaDireccion (bool activada)
 	{
 		// Stored as 1 or 0 because PlayerPrefs has no bool type; Awake reads the same key back.
-		bool a = true;
-		ayuda_direccion = b;
-		if (b == a)
+		ayuda_direccion = activada;
+		if (activada)
 		{
 			PlayerPrefs.SetInt("AyudaDireccion", 1);
 			return;
