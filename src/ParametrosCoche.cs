@@ -92,27 +92,27 @@ public class ParametrosCoche : MonoBehaviour
 		engine_torque_base = engine_torque_original;
 	}
 
-	public virtual void SetInputFrenos(float i)
+	public virtual void SetInputFrenos(float input)
 	{
-		input_frenos = i;
+		input_frenos = input;
 		// Persisted at once so the value survives to the next session; Awake reads the same key.
 		PlayerPrefs.SetFloat("AjustesInputFrenos", input_frenos);
 	}
 
-	public virtual void SetResistenciaImpactos(float r)
+	public virtual void SetResistenciaImpactos(float resistencia)
 	{
 		// Float to int truncates toward zero, e.g. 2.9 becomes 2.
-		resistencia_impactos = (int) r;
+		resistencia_impactos = (int) resistencia;
 	}
 
-	public virtual void SetResistenciaNeumaticos(float r)
+	public virtual void SetResistenciaNeumaticos(float resistencia)
 	{
-		resistencia_neumaticos = (int) r;
+		resistencia_neumaticos = (int) resistencia;
 	}
 
-	public virtual void SetSensibilidadControles(float s)
+	public virtual void SetSensibilidadControles(float sensibilidad)
 	{
-		sensibilidad_controles = s;
+		sensibilidad_controles = sensibilidad;
 		PlayerPrefs.SetFloat("SensibilidadControles", sensibilidad_controles);
 	}
 
