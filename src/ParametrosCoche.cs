@@ -287,57 +287,47 @@ public class ParametrosCoche : MonoBehaviour
 	{
 		for(int i = 0; i < array_wheel_colliders.Length; i++)
 		{
-			float extremum_slip = curva_de_friccion.forward_friction_extremum_slip;
 			// WheelFrictionCurve is a struct returned by value, so each field change has to be
 			// written back through the property to reach the collider.
 			WheelFrictionCurve wheel_friction_curve = array_wheel_colliders[i].forwardFriction;
-			wheel_friction_curve.extremumSlip = extremum_slip;
+			wheel_friction_curve.extremumSlip = curva_de_friccion.forward_friction_extremum_slip;
 			array_wheel_colliders[i].forwardFriction = wheel_friction_curve;
 			
-			float extremum_value = curva_de_friccion.forward_friction_extremum_value;
 			wheel_friction_curve = array_wheel_colliders[i].forwardFriction;
-			wheel_friction_curve.extremumValue = extremum_value;
+			wheel_friction_curve.extremumValue = curva_de_friccion.forward_friction_extremum_value;
 			array_wheel_colliders[i].forwardFriction = wheel_friction_curve;
 			
-			float asymptote_slip = curva_de_friccion.forward_friction_asymptote_slip;
 			wheel_friction_curve = array_wheel_colliders[i].forwardFriction;
-			wheel_friction_curve.asymptoteSlip = asymptote_slip;
+			wheel_friction_curve.asymptoteSlip = curva_de_friccion.forward_friction_asymptote_slip;
 			array_wheel_colliders[i].forwardFriction = wheel_friction_curve;
 			
-			float asymptote_value = curva_de_friccion.forward_friction_asymptote_value;
 			wheel_friction_curve = array_wheel_colliders[i].forwardFriction;
-			wheel_friction_curve.asymptoteValue = asymptote_value;
+			wheel_friction_curve.asymptoteValue = curva_de_friccion.forward_friction_asymptote_value;
 			array_wheel_colliders[i].forwardFriction = wheel_friction_curve;
 			
-			float stiffness = curva_de_friccion.forward_friction_stiffness_factor;
 			wheel_friction_curve = array_wheel_colliders[i].forwardFriction;
-			wheel_friction_curve.stiffness = stiffness;
+			wheel_friction_curve.stiffness = curva_de_friccion.forward_friction_stiffness_factor;
 			array_wheel_colliders[i].forwardFriction = wheel_friction_curve;
 			
-			float extremum_slip2 = curva_de_friccion.sideways_friction_extremum_slip;
-			WheelFrictionCurve wheel_friction_curve2 = array_wheel_colliders[i].sidewaysFriction;
-			wheel_friction_curve2.extremumSlip = extremum_slip2;
-			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve2;
+			WheelFrictionCurve wheel_friction_curve_lateral = array_wheel_colliders[i].sidewaysFriction;
+			wheel_friction_curve_lateral.extremumSlip = curva_de_friccion.sideways_friction_extremum_slip;
+			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve_lateral;
 			
-			float extremum_value2 = curva_de_friccion.sideways_friction_extremum_value;
-			wheel_friction_curve2 = array_wheel_colliders[i].sidewaysFriction;
-			wheel_friction_curve2.extremumValue = extremum_value2;
-			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve2;
+			wheel_friction_curve_lateral = array_wheel_colliders[i].sidewaysFriction;
+			wheel_friction_curve_lateral.extremumValue = curva_de_friccion.sideways_friction_extremum_value;
+			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve_lateral;
 			
-			float asymptote_slip2 = curva_de_friccion.sideways_friction_asymptote_slip;
-			wheel_friction_curve2 = array_wheel_colliders[i].sidewaysFriction;
-			wheel_friction_curve2.asymptoteSlip = asymptote_slip2;
-			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve2;
+			wheel_friction_curve_lateral = array_wheel_colliders[i].sidewaysFriction;
+			wheel_friction_curve_lateral.asymptoteSlip = curva_de_friccion.sideways_friction_asymptote_slip;
+			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve_lateral;
 			
-			float asymptote_value2 = curva_de_friccion.sideways_friction_asymptote_value;
-			wheel_friction_curve2 = array_wheel_colliders[i].sidewaysFriction;
-			wheel_friction_curve2.asymptoteValue = asymptote_value2;
-			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve2;
+			wheel_friction_curve_lateral = array_wheel_colliders[i].sidewaysFriction;
+			wheel_friction_curve_lateral.asymptoteValue = curva_de_friccion.sideways_friction_asymptote_value;
+			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve_lateral;
 			
-			float stiffness2 = curva_de_friccion.sideways_friction_stiffness_factor;
-			wheel_friction_curve2 = array_wheel_colliders[i].sidewaysFriction;
-			wheel_friction_curve2.stiffness = stiffness2;
-			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve2;
+			wheel_friction_curve_lateral = array_wheel_colliders[i].sidewaysFriction;
+			wheel_friction_curve_lateral.stiffness = curva_de_friccion.sideways_friction_stiffness_factor;
+			array_wheel_colliders[i].sidewaysFriction = wheel_friction_curve_lateral;
 		}
 
 		array_wheel_colliders[0].suspensionDistance = altura_suspension;
