@@ -53,9 +53,9 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 	/// Changing the counter is enough; Update picks up the new column on the next frame and eases
 	/// toward it.
 	/// </summary>
-	public virtual void  SetContador (int c)
+	public virtual void  SetContador (int nuevo_contador)
 	{
-		contador = c;
+		contador = nuevo_contador;
 	}
 	
 	public PosicionadorPanelCarrouselMejoraCoche()
@@ -139,22 +139,22 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 		
 		//Posicionamos el texto del boton comprar mejora
 		float y_texto_boton_comprar = fondo_boton_comprar_mejora.guiTexture.pixelInset.y + fondo_boton_comprar_mejora.guiTexture.pixelInset.height/2;
-		Vector2 v2 = texto_boton_comprar_mejora.guiText.pixelOffset;
-		v2.y = y_texto_boton_comprar;
-		texto_boton_comprar_mejora.guiText.pixelOffset = v2;
+		Vector2 v_pixel_offset = texto_boton_comprar_mejora.guiText.pixelOffset;
+		v_pixel_offset.y = y_texto_boton_comprar;
+		texto_boton_comprar_mejora.guiText.pixelOffset = v_pixel_offset;
 		
 		
 		//Posicionamos el texto titulo
 		float y_texto_titulo = fondo_panel.guiTexture.pixelInset.y + fondo_panel.guiTexture.pixelInset.height*0.92f;		
-		v2 = texto_titulo.guiText.pixelOffset;
-		v2.y = y_texto_titulo;
-		texto_titulo.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_titulo.guiText.pixelOffset;
+		v_pixel_offset.y = y_texto_titulo;
+		texto_titulo.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto subtitulo
 		float y_texto_subtitulo = texto_titulo.guiText.pixelOffset.y*0.95f;		
-		v2 = texto_subtitulo.guiText.pixelOffset;
-		v2.y = y_texto_subtitulo;
-		texto_subtitulo.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_subtitulo.guiText.pixelOffset;
+		v_pixel_offset.y = y_texto_subtitulo;
+		texto_subtitulo.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el fondo 0 de la mejora 0
 		float y_fondo_0_mejora_0 = fondo_panel.guiTexture.pixelInset.y + fondo_panel.guiTexture.pixelInset.height*0.60f;
@@ -176,9 +176,9 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 		
 		//Posicionamos el texto del mensaje mejora completada
 		float y_texto_mejora_completada = fondo_mejora_completada.guiTexture.pixelInset.y + fondo_mejora_completada.pixelInset.height/2;
-		v2 = texto_mejora_completada.guiText.pixelOffset;
-		v2.y = y_texto_mejora_completada;
-		texto_mejora_completada.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_completada.guiText.pixelOffset;
+		v_pixel_offset.y = y_texto_mejora_completada;
+		texto_mejora_completada.guiText.pixelOffset = v_pixel_offset;
 	}
 	
 	/// <summary>
@@ -214,45 +214,45 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 		
 		//Posicionamos el texto del boton comprar mejora
 		float x_texto_boton_comprar = Mathf.Lerp(texto_boton_comprar_mejora.guiText.pixelOffset.x, matriz_posiciones_finales_x[4, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		Vector2 v2 = texto_boton_comprar_mejora.guiText.pixelOffset;
-		v2.x = x_texto_boton_comprar;
-		texto_boton_comprar_mejora.guiText.pixelOffset = v2;
+		Vector2 v_pixel_offset = texto_boton_comprar_mejora.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_boton_comprar;
+		texto_boton_comprar_mejora.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto titulo
 		float x_texto_titulo =  Mathf.Lerp(texto_titulo.guiText.pixelOffset.x, matriz_posiciones_finales_x[5, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_titulo.guiText.pixelOffset;
-		v2.x = x_texto_titulo;
-		texto_titulo.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_titulo.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_titulo;
+		texto_titulo.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto subtitulo
 		float x_texto_subtitulo =  Mathf.Lerp(texto_subtitulo.guiText.pixelOffset.x, matriz_posiciones_finales_x[6, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_subtitulo.guiText.pixelOffset;
-		v2.x = x_texto_subtitulo;
-		texto_subtitulo.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_subtitulo.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_subtitulo;
+		texto_subtitulo.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto de la mejora 0
 		float x_texto_mejora_0 =  Mathf.Lerp(texto_mejora_0.guiText.pixelOffset.x, matriz_posiciones_finales_x[7, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_mejora_0.guiText.pixelOffset;
-		v2.x = x_texto_mejora_0;
-		texto_mejora_0.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_0.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_mejora_0;
+		texto_mejora_0.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto de la mejora 1
 		float x_texto_mejora_1 =  Mathf.Lerp(texto_mejora_1.guiText.pixelOffset.x, matriz_posiciones_finales_x[8, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_mejora_1.guiText.pixelOffset;
-		v2.x = x_texto_mejora_1;
-		texto_mejora_1.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_1.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_mejora_1;
+		texto_mejora_1.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto del valor mejora 0
 		float x_texto_valor_mejora_0 =  Mathf.Lerp(texto_valor_mejora_0.guiText.pixelOffset.x, matriz_posiciones_finales_x[9, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_valor_mejora_0.guiText.pixelOffset;
-		v2.x = x_texto_valor_mejora_0;
-		texto_valor_mejora_0.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_valor_mejora_0.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_valor_mejora_0;
+		texto_valor_mejora_0.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto del valor mejora 1
 		float x_texto_valor_mejora_1 =  Mathf.Lerp(texto_valor_mejora_1.guiText.pixelOffset.x, matriz_posiciones_finales_x[10, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_valor_mejora_1.guiText.pixelOffset;
-		v2.x = x_texto_valor_mejora_1;
-		texto_valor_mejora_1.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_valor_mejora_1.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_valor_mejora_1;
+		texto_valor_mejora_1.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el fondo 0 de la mejora 0
 		float x_fondo_0_mejora_0 = Mathf.Lerp(fondo_mejora_0.guiTexture.pixelInset.x, matriz_posiciones_finales_x[11, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);
@@ -274,9 +274,9 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 		
 		//Posicionamos el texto del mensaje mejora completada
 		float x_texto_mejora_completada =  Mathf.Lerp(texto_mejora_completada.guiText.pixelOffset.x, matriz_posiciones_finales_x[14, contador]+Screen.width*grupo_panel, smooth*Time.deltaTime);		
-		v2 = texto_mejora_completada.guiText.pixelOffset;
-		v2.x = x_texto_mejora_completada;
-		texto_mejora_completada.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_completada.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_mejora_completada;
+		texto_mejora_completada.guiText.pixelOffset = v_pixel_offset;
 	}
 	
 	/// <summary>
@@ -310,45 +310,45 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 		
 		//Posicionamos el texto del boton comprar mejora
 		float x_texto_boton_comprar = texto_boton_comprar_mejora.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		Vector2 v2 = texto_boton_comprar_mejora.guiText.pixelOffset;
-		v2.x = x_texto_boton_comprar;
-		texto_boton_comprar_mejora.guiText.pixelOffset = v2;
+		Vector2 v_pixel_offset = texto_boton_comprar_mejora.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_boton_comprar;
+		texto_boton_comprar_mejora.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto titulo
 		float x_texto_titulo = texto_titulo.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_titulo.guiText.pixelOffset;
-		v2.x = x_texto_titulo;
-		texto_titulo.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_titulo.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_titulo;
+		texto_titulo.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto subtitulo
 		float x_texto_subtitulo = texto_subtitulo.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_subtitulo.guiText.pixelOffset;
-		v2.x = x_texto_subtitulo;
-		texto_subtitulo.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_subtitulo.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_subtitulo;
+		texto_subtitulo.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto de la mejora 0
 		float x_texto_mejora_0 = texto_mejora_0.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_mejora_0.guiText.pixelOffset;
-		v2.x = x_texto_mejora_0;
-		texto_mejora_0.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_0.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_mejora_0;
+		texto_mejora_0.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto de la mejora 1
 		float x_texto_mejora_1 = texto_mejora_1.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_mejora_1.guiText.pixelOffset;
-		v2.x = x_texto_mejora_1;
-		texto_mejora_1.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_1.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_mejora_1;
+		texto_mejora_1.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto del valor mejora 0
 		float x_texto_valor_mejora_0 = texto_valor_mejora_0.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_valor_mejora_0.guiText.pixelOffset;
-		v2.x = x_texto_valor_mejora_0;
-		texto_valor_mejora_0.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_valor_mejora_0.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_valor_mejora_0;
+		texto_valor_mejora_0.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el texto del valor mejora 1
 		float x_texto_valor_mejora_1 = texto_valor_mejora_1.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_valor_mejora_1.guiText.pixelOffset;
-		v2.x = x_texto_valor_mejora_1;
-		texto_valor_mejora_1.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_valor_mejora_1.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_valor_mejora_1;
+		texto_valor_mejora_1.guiText.pixelOffset = v_pixel_offset;
 		
 		//Posicionamos el fondo 0 de la mejora 0
 		float x_fondo_0_mejora_0 = fondo_mejora_0.guiTexture.pixelInset.x+Screen.width*grupo_panel;
@@ -370,9 +370,9 @@ public class PosicionadorPanelCarrouselMejoraCoche : MonoBehaviour
 		
 		//Posicionamos el texto del mensaje mejora completada
 		float x_texto_mejora_completada = texto_mejora_completada.guiText.pixelOffset.x+Screen.width*grupo_panel;		
-		v2 = texto_mejora_completada.guiText.pixelOffset;
-		v2.x = x_texto_mejora_completada;
-		texto_mejora_completada.guiText.pixelOffset = v2;
+		v_pixel_offset = texto_mejora_completada.guiText.pixelOffset;
+		v_pixel_offset.x = x_texto_mejora_completada;
+		texto_mejora_completada.guiText.pixelOffset = v_pixel_offset;
 	}
 	
 	/// <summary>
