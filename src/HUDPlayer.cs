@@ -57,11 +57,9 @@ public class HUDPlayer : MonoBehaviour {
 			// parent.
 			transform.position= player.transform.TransformPoint(0,0,distancia_vista_camara_cabina);
 			
-			float cy_cabina = altura_vista_camara_cabina;
-			
-			Vector3 gpl2_cabina= transform.localPosition;
-			gpl2_cabina.y=cy_cabina;
-			transform.localPosition= gpl2_cabina;
+			Vector3 posicion_local_cabina= transform.localPosition;
+			posicion_local_cabina.y=altura_vista_camara_cabina;
+			transform.localPosition= posicion_local_cabina;
 
 			// This turns a deltaTime share of the way toward the player's facing each frame. A
 			// step above 1 is clamped and snaps straight to it.
@@ -75,11 +73,9 @@ public class HUDPlayer : MonoBehaviour {
 		{
 			transform.position= player.transform.TransformPoint(0,0,distancia_vista_camara_exterior);
 			
-			float cy_exterior = altura_vista_camara_exterior;
-			
-			Vector3 gpl2_exterior= transform.localPosition;
-			gpl2_exterior.y=cy_exterior;
-			transform.localPosition= gpl2_exterior;
+			Vector3 posicion_local_exterior= transform.localPosition;
+			posicion_local_exterior.y=altura_vista_camara_exterior;
+			transform.localPosition= posicion_local_exterior;
 
 			transform.rotation = Quaternion.Slerp(transform.rotation,player.transform.rotation,velocidad_rotacion_exterior*Time.deltaTime);
 		

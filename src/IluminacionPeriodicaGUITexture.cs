@@ -26,9 +26,7 @@ public class IluminacionPeriodicaGUITexture : MonoBehaviour {
 		
 		Color new_color= guiTexture.color;
 		
-		float gpl2_new_color= intensidad_resultante;
-		
-		new_color.a=gpl2_new_color;
+		new_color.a=intensidad_resultante;
 		guiTexture.color=new_color;
 	}
 }
