@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class LogicaListadoClasificacion : MonoBehaviour
@@ -31,7 +29,7 @@ public class LogicaListadoClasificacion : MonoBehaviour
 		{
 			Publicidad.MostrarIntersticialAdmob();
 		}
-		this.matriz_puntuaciones = ((int[,]) System.Array.CreateInstance(typeof(int), new int[]{12, 18}));
+		this.matriz_puntuaciones = new int[12, 18];
 		string clave = string.Empty;
 		{
 			for (int i = 0; i < 12; i++)
@@ -40,25 +38,25 @@ public class LogicaListadoClasificacion : MonoBehaviour
 				{
 					// Builds keys such as "PUNTUACION_PLAYER_3_CIRCUITO_7": the first number is
 					// the driver row (0 is the player), the second is the circuit column.
-					clave = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("PUNTUACION_PLAYER_", i), "_CIRCUITO_"), j);
+					clave = "PUNTUACION_PLAYER_" + i + "_CIRCUITO_" + j;
 					// A key that was never saved reads as 0, so races not yet run show 0 and add
 					// nothing to the total.
 					this.matriz_puntuaciones[i, j] = PlayerPrefs.GetInt(clave);
 				}
 			}
 		}
-		// Arrays built by ToBuiltin start at zero. CalcularPuntuacionTotal adds onto these values,
+		// New arrays start at zero. CalcularPuntuacionTotal adds onto these values,
 		// so a second call would count every circuit twice.
-		this.array_puntuaciones_totales = ((int[]) new UnityScript.Lang.Array(12).ToBuiltin(typeof(int)));
+		this.array_puntuaciones_totales = new int[12];
 		this.array_puntos_totales = new UnityScript.Lang.Array(12);
-		this.array_pilotos = ((string[]) new UnityScript.Lang.Array(12).ToBuiltin(typeof(string)));
+		this.array_pilotos = new string[12];
 		this.array_pilotos[0] = PlayerPrefs.GetString("NombrePiloto", string.Empty);
 		{
 			for (int i = 0; i < (12 - 1); i++)
 			{
 				// Computer drivers fill rows 1 to 11 and use saved keys numbered from 1. The
 				// default-name list is read from index 0, so it needs at least 11 entries.
-				this.array_pilotos[i + 1] = PlayerPrefs.GetString(RuntimeServices.op_Addition("NombrePilotoIA_", i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]);
+				this.array_pilotos[i + 1] = PlayerPrefs.GetString("NombrePilotoIA_" + (i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]);
 			}
 		}
 		// Totals and sizes are worked out only once, here, so screen size changes after loading
@@ -80,7 +78,7 @@ public class LogicaListadoClasificacion : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		GUILayout.BeginArea(new Rect(((float) Screen.width) * 0.04f, ((float) Screen.height) * 0.15f, ((float) Screen.width) * 0.92f, ((float) Screen.height) * 0.8f));
+		GUILayout.BeginArea(new Rect(Screen.width * 0.04f, Screen.height * 0.15f, Screen.width * 0.92f, Screen.height * 0.8f));
 		GUILayout.BeginHorizontal();
 		// The header skin applies only to the header labels. Line 100 switches back to the table
 		// skin for the rows.
