@@ -36,7 +36,7 @@ public class HUDDineroBarraSuperior : MonoBehaviour {
 	
 	
 	private bool iniciar_progresion=false;
-	private float aux=0;
+	private float size_fuente_progresion=0;
 	
 	void Update(){
 		
@@ -45,9 +45,9 @@ public class HUDDineroBarraSuperior : MonoBehaviour {
 			// The size drops by smooth points per second. For example, with a base of 20 the pop
 			// starts at 60, and with smooth at 80 it lands after 0.5 s. Smooth must be above zero
 			// or the shrink never ends.
-			aux-=smooth*Time.deltaTime;
+			size_fuente_progresion-=smooth*Time.deltaTime;
 			
-			guitext_dinero.fontSize=(int)aux;
+			guitext_dinero.fontSize=(int)size_fuente_progresion;
 		 	
 			// Once the size reaches the base it snaps to it, so the cast never leaves it below.
 			// The sound plays only here, on landing, and only if one is assigned.
@@ -57,7 +57,7 @@ public class HUDDineroBarraSuperior : MonoBehaviour {
 				
 				iniciar_progresion=false;
 				
-				aux=0;
+				size_fuente_progresion=0;
 
                 if (sonido_cajero)
                     sonido_cajero.PlayOneShot(sonido_cajero.clip, 1);     
@@ -70,18 +70,18 @@ public class HUDDineroBarraSuperior : MonoBehaviour {
 		// This uses the base size stored in Start.
 		guitext_dinero.fontSize=(int)(size_fuente_definitiva*3);
 		
-		aux=guitext_dinero.fontSize;
+		size_fuente_progresion=guitext_dinero.fontSize;
 		
 		iniciar_progresion=true;
 	}
 	
 	
 	/// <summary>
-	/// b chooses whether the change pops. Colour and text are refreshed either way.
+	/// mostrar_progresion chooses whether the change pops. Colour and text are refreshed either way.
 	/// </summary>
-	public void ActualizarHUDDinero(bool b){
+	public void ActualizarHUDDinero(bool mostrar_progresion){
 		
-		if(b)
+		if(mostrar_progresion)
 			IniciarParametrosProgresion();
 		
 		if(VariablesGlobales.GetDinero()<0)
