@@ -141,34 +141,34 @@ public class ControlMonoplazaIA : MonoBehaviour
 		this.engine_torque_base = eng;
 	}
 	
-	public void  SetNombrePiloto ( string n   )
+	public void  SetNombrePiloto ( string nombre   )
 	{
-		this.nombre_piloto = n;
+		this.nombre_piloto = nombre;
 	}
 
-	public void  SetIconoPiloto ( Texture2D i   )
+	public void  SetIconoPiloto ( Texture2D icono   )
 	{
-		this.icono_piloto = i;
+		this.icono_piloto = icono;
 	}
 	
-	public void  SetEnPitLane ( bool b   )
+	public void  SetEnPitLane ( bool esta_en_pitlane   )
 	{
-		this.en_pitlane = b;
+		this.en_pitlane = esta_en_pitlane;
 	}
 	
-	public void  SetNumeroParadas ( int n   )
+	public void  SetNumeroParadas ( int numero   )
 	{
-		this.numero_paradas = n;
+		this.numero_paradas = numero;
 	}
 	
-	public void  SetEnPitlane ( bool b   )
+	public void  SetEnPitlane ( bool esta_en_pitlane   )
 	{
-		this.en_pitlane = b;
+		this.en_pitlane = esta_en_pitlane;
 	}
 
-	public void  SetCarril ( int c   )
+	public void  SetCarril ( int numero_carril   )
 	{
-		this.carril = c;
+		this.carril = numero_carril;
 	}
 
 	void  Awake ()
@@ -445,13 +445,13 @@ public class ControlMonoplazaIA : MonoBehaviour
 	/// Lanes 0 and 2 lie two units to either side of the waypoint and lane 1 at its centre; any
 	/// other value returns the waypoint's local origin as a world zero vector.
 	/// </summary>
-	public virtual Vector3  GetCarrilWaypoint ( int c   )
+	public virtual Vector3  GetCarrilWaypoint ( int numero_carril   )
 	{
 		var coordenadas_carril = new Vector3 ();
 		
-		if (c == 0) coordenadas_carril = active_waypoint.gameObject.transform.TransformPoint (Vector3.right * 2);
-		else if (c == 1) coordenadas_carril = active_waypoint.gameObject.transform.TransformPoint (0, 0, 0);
-		else if (c == 2) coordenadas_carril = active_waypoint.gameObject.transform.TransformPoint (Vector3.left * 2);
+		if (numero_carril == 0) coordenadas_carril = active_waypoint.gameObject.transform.TransformPoint (Vector3.right * 2);
+		else if (numero_carril == 1) coordenadas_carril = active_waypoint.gameObject.transform.TransformPoint (0, 0, 0);
+		else if (numero_carril == 2) coordenadas_carril = active_waypoint.gameObject.transform.TransformPoint (Vector3.left * 2);
 
 		return coordenadas_carril;
 	}
