@@ -295,8 +295,7 @@ public class ControlMonoplazaIA : MonoBehaviour
 	
 	public virtual void  NavigateTowardsWaypoint ()
 	{
-		var coordenadas_punto = new Vector3 ();
-		coordenadas_punto = GetCarrilWaypoint (carril);
+		var coordenadas_punto = GetCarrilWaypoint (carril);
 		// The target is flattened to the car's height so that only horizontal offset drives
 		// steering.
 		posicion_relativa_a_waypoint = this.transform.InverseTransformPoint (new Vector3 (coordenadas_punto.x, this.transform.position.y, coordenadas_punto.z));//CoordenadasReales
