@@ -191,11 +191,11 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
 					{
 						// The layout buttons are tested only when no other button was hit; more
 						// than one can be flagged, and the first index found wins later.
-						for (var b = 0;b < array_botones_seleccion_control.Length;b++)
+						for (var indice_boton = 0;indice_boton < array_botones_seleccion_control.Length;indice_boton++)
 						{
-							if ((array_botones_seleccion_control[b].HitTest (input_position)) && (array_botones_seleccion_control[b].gameObject.activeInHierarchy))
+							if ((array_botones_seleccion_control[indice_boton].HitTest (input_position)) && (array_botones_seleccion_control[indice_boton].gameObject.activeInHierarchy))
 							{
-								array_botones_seleccion_control_pulsado[b] = true;	
+								array_botones_seleccion_control_pulsado[indice_boton] = true;	
 							}
 						}
 					}
@@ -549,7 +549,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
 				 else if ((array_botones_seleccion_control_pulsado[0] == true) || (array_botones_seleccion_control_pulsado[1] == true) || (array_botones_seleccion_control_pulsado[2] == true) || (array_botones_seleccion_control_pulsado[3] == true))
 				 {
 				 	// Defaults to 0 in case no flag is found in the loop.
-				 	var array_seleccionado = 0;
+				 	var control_seleccionado = 0;
 				 	
 				 	for (var i = 0;i < array_botones_seleccion_control.Length;i++)
 				 	{
@@ -560,7 +560,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
 				 			// Applies the new layout immediately, even while paused.
 				 			script_controles.ActualizarControles(i);
 				 			
-				 			array_seleccionado = i;
+				 			control_seleccionado = i;
 				 			
 				 			break;
 				 		}
@@ -589,7 +589,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
 					
 					
 					// Moves the single visible mark to the layout just chosen.
-					array_marcas_seleccion_seleccion_controles[array_seleccionado].gameObject.SetActive(true);
+					array_marcas_seleccion_seleccion_controles[control_seleccionado].gameObject.SetActive(true);
 				 	
 				 	
 				 }
