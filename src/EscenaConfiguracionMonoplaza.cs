@@ -167,9 +167,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 			{
 				boton_mejorar_engine_pulsado = true;
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_mejorar_engine.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_mejorar_engine.color = color_boton;
 			}
 			
@@ -177,9 +176,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 			{
 				boton_mejorar_aerodinamica_pulsado = true;
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_mejorar_aerodinamica.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_mejorar_aerodinamica.color = color_boton;
 			}
 			
@@ -188,9 +186,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 			{
 				boton_mejorar_resistencia_neumaticos_pulsado = true;
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_mejorar_resistencia_neumaticos.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_mejorar_resistencia_neumaticos.color = color_boton;
 			}
 			
@@ -198,9 +195,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 			{
 				boton_mejorar_resistencia_impactos_pulsado = true;		
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_mejorar_resistencia_impactos.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_mejorar_resistencia_impactos.color = color_boton;
 			}
 			
@@ -209,9 +205,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 			{
 				boton_comprar_kit_neumaticos_pulsado = true;
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_comprar_kit_neumaticos.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_comprar_kit_neumaticos.color = color_boton;
 			}
 			
@@ -220,9 +215,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				boton_comprar_kit_carroceria_pulsado = true;
 				
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_comprar_kit_carroceria.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_comprar_kit_carroceria.color = color_boton;
 			}
 			
@@ -238,9 +232,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				boton_flecha_derecha_pulsado = true;
 				
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_flecha_derecha.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_flecha_derecha.color = color_boton;
 			}
 			
@@ -250,9 +243,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				
 				
 				
-				float luminosidad = luminosidad_boton_pulsado;
 				Color color_boton = boton_flecha_izquierda.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton_pulsado;
 				boton_flecha_izquierda.color = color_boton;
 			}
 		}
@@ -282,9 +274,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				PlayerPrefs.SetInt("MejorasEngine", nivel_mejoras_engine);
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_mejorar_engine.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_mejorar_engine.color = color_boton;
 				
 				EstablecerLuminosidadBotonesComprar();
@@ -307,9 +298,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				PlayerPrefs.SetInt("MejorasAerodinamica", nivel_mejoras_aerodinamica);
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_mejorar_aerodinamica.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_mejorar_aerodinamica.color = color_boton;
 				
 				EstablecerLuminosidadBotonesComprar();
@@ -336,9 +326,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				PlayerPrefs.SetInt("MejorasResistenciaImpactos", nivel_mejoras_resistencia_neumaticos);
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_mejorar_resistencia_neumaticos.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_mejorar_resistencia_neumaticos.color = color_boton;
 				
 				EstablecerLuminosidadBotonesComprar();
@@ -361,9 +350,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				PlayerPrefs.SetInt("MejorasResistenciaNeumaticos", nivel_mejoras_resistencia_impactos);
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_mejorar_resistencia_impactos.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_mejorar_resistencia_impactos.color = color_boton;
 				
 				EstablecerLuminosidadBotonesComprar();
@@ -387,9 +375,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				EstablecerNumeroKits();
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_comprar_kit_neumaticos.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_comprar_kit_neumaticos.color = color_boton;
 				
 				EstablecerLuminosidadBotonesComprar();
@@ -407,9 +394,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				
 				EstablecerNumeroKits();
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_comprar_kit_carroceria.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_comprar_kit_carroceria.color = color_boton;
 				
 				EstablecerLuminosidadBotonesComprar();
@@ -449,9 +435,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				boton_flecha_derecha_pulsado = false;		
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_flecha_derecha.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_flecha_derecha.color = color_boton;
 				
 				
@@ -474,9 +459,8 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 				boton_flecha_izquierda_pulsado = false;		
 				
 				
-				float luminosidad = luminosidad_boton;
 				Color color_boton = boton_flecha_izquierda.color;
-				color_boton.a = luminosidad;
+				color_boton.a = luminosidad_boton;
 				boton_flecha_izquierda.color = color_boton;
 				
 				
@@ -533,80 +517,68 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 	{
 		if(dinero < 10000)
 		{
-			float luminosidad = luminosidad_boton_pulsado;
 			Color color_boton = boton_mejorar_engine.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton_pulsado;
 			boton_mejorar_engine.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton_pulsado;
 			color_boton = boton_mejorar_aerodinamica.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton_pulsado;
 			boton_mejorar_aerodinamica.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton_pulsado;
 			color_boton = boton_mejorar_resistencia_neumaticos.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton_pulsado;
 			boton_mejorar_resistencia_neumaticos.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton_pulsado;
 			color_boton = boton_mejorar_resistencia_impactos.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton_pulsado;
 			boton_mejorar_resistencia_impactos.color = color_boton;
 			
 			
 			
-			luminosidad = luminosidad_boton_pulsado;
 			color_boton = boton_comprar_kit_carroceria.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton_pulsado;
 			boton_comprar_kit_carroceria.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton_pulsado;
 			color_boton = boton_comprar_kit_neumaticos.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton_pulsado;
 			boton_comprar_kit_neumaticos.color = color_boton;
 		}
 		
 		else
 		{
-			float luminosidad = luminosidad_boton;
 			Color color_boton = boton_mejorar_engine.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton;
 			boton_mejorar_engine.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton;
 			color_boton = boton_mejorar_aerodinamica.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton;
 			boton_mejorar_aerodinamica.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton;
 			color_boton = boton_mejorar_resistencia_neumaticos.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton;
 			boton_mejorar_resistencia_neumaticos.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton;
 			color_boton = boton_mejorar_resistencia_impactos.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton;
 			boton_mejorar_resistencia_impactos.color = color_boton;
 			
 			
 			
 			
-			luminosidad = luminosidad_boton;
 			color_boton = boton_comprar_kit_carroceria.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton;
 			boton_comprar_kit_carroceria.color = color_boton;
 			
 			
-			luminosidad = luminosidad_boton;
 			color_boton = boton_comprar_kit_neumaticos.color;
-			color_boton.a = luminosidad;
+			color_boton.a = luminosidad_boton;
 			boton_comprar_kit_neumaticos.color = color_boton;
 		}
 	}
