@@ -584,12 +584,12 @@ public class EscenaConfiguracionMonoplaza : MonoBehaviour
 	}
 	
 	
-	public virtual void EstablecerMateriales (int m) 
+	public virtual void EstablecerMateriales (int indice_material) 
 	{
 		// The body and both wings share one material, so each array entry is a complete livery.
-		carroceria.renderer.material = array_materiales[m];
-		aleron_delantero.renderer.material = array_materiales[m];
-		aleron_trasero.renderer.material = array_materiales[m];
+		carroceria.renderer.material = array_materiales[indice_material];
+		aleron_delantero.renderer.material = array_materiales[indice_material];
+		aleron_trasero.renderer.material = array_materiales[indice_material];
 	}
 	
 	
