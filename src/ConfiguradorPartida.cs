@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 using UnityScript.Lang;
@@ -174,21 +173,11 @@ public class ConfiguradorPartida : MonoBehaviour
 
 	public virtual void EstablecerNombresPilotosIA()
 	{
-		Array nombres_pilotos = new Array(11);
 		for (int i = 0; i < array_formula_1_ia.Length; i++)
 		{
 			// Saved names use keys numbered 1 to 11; a missing key falls back to the default name
 			// at the same index. The icon array must hold at least eleven entries.
-			nombres_pilotos[i] = PlayerPrefs.GetString("NombrePilotoIA_" + (i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]);
-			ControlMonoplazaIA controlMonoplazaIA = array_scripts_control_monoplaza_ia[i];
-			object nombre = nombres_pilotos[i];
-			if (!(nombre is string))
-			{
-				// The UnityScript Array stores objects, so the value is coerced to string before
-				// use.
-				nombre = RuntimeServices.Coerce(nombre, typeof(string));
-			}
-			controlMonoplazaIA.SetNombrePiloto((string)nombre);
+			array_scripts_control_monoplaza_ia[i].SetNombrePiloto(PlayerPrefs.GetString("NombrePilotoIA_" + (i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]));
 			array_scripts_control_monoplaza_ia[i].SetIconoPiloto(array_iconos_pilotos[i]);
 		}
 	}
