@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class ConfiguradorPartida : MonoBehaviour
@@ -55,7 +53,7 @@ public class ConfiguradorPartida : MonoBehaviour
 		prefab_formula_1_player = ((GameObject)Resources.Load("Coches_Player/Formula1_Player", typeof(GameObject)));
 		// Index order here is the colour number stored in PlayerPrefs, so reordering changes every
 		// saved AI colour.
-		array_materiales_coches_ia = ((Material[])new Array(8).ToBuiltin(typeof(Material)));
+		array_materiales_coches_ia = new Material[8];
 		array_materiales_coches_ia[0] = ((Material)Resources.Load("MaterialesIA/Rojo", typeof(Material)));
 		array_materiales_coches_ia[1] = ((Material)Resources.Load("MaterialesIA/Azul", typeof(Material)));
 		array_materiales_coches_ia[2] = ((Material)Resources.Load("MaterialesIA/Gris", typeof(Material)));
@@ -66,7 +64,7 @@ public class ConfiguradorPartida : MonoBehaviour
 		array_materiales_coches_ia[7] = ((Material)Resources.Load("MaterialesIA/Verde", typeof(Material)));
 		// Twelve grid slots "Punto_1" to "Punto_12" must exist in the scene; a missing one gives a
 		// null slot and fails on instantiate.
-		array_puntos_instanciar_monoplazas = ((GameObject[])new Array(12).ToBuiltin(typeof(GameObject)));
+		array_puntos_instanciar_monoplazas = new GameObject[12];
 		array_puntos_instanciar_monoplazas[0] = GameObject.Find("Punto_1");
 		array_puntos_instanciar_monoplazas[1] = GameObject.Find("Punto_2");
 		array_puntos_instanciar_monoplazas[2] = GameObject.Find("Punto_3");
@@ -92,8 +90,8 @@ public class ConfiguradorPartida : MonoBehaviour
 				indice_posicion_salida_player = VariablesGlobales.posicion_salida_player;
 			}
 			player = ((GameObject)UnityEngine.Object.Instantiate(prefab_formula_1_player, array_puntos_instanciar_monoplazas[indice_posicion_salida_player].transform.position, array_puntos_instanciar_monoplazas[indice_posicion_salida_player].transform.rotation));
-			array_formula_1_ia = ((GameObject[])new Array(11).ToBuiltin(typeof(GameObject)));
-			array_scripts_control_monoplaza_ia = ((ControlMonoplazaIA[])new Array(11).ToBuiltin(typeof(ControlMonoplazaIA)));
+			array_formula_1_ia = new GameObject[11];
+			array_scripts_control_monoplaza_ia = new ControlMonoplazaIA[11];
 			int indice_ia = 0;
 			// Fills the eleven AI entries from the twelve slots, skipping the player's slot; the
 			// decrement cancels the increment so skipping leaves the AI index in place. Example:
@@ -184,7 +182,7 @@ public class ConfiguradorPartida : MonoBehaviour
 
 	public virtual void CambiarMaterialesIA()
 	{
-		array_colores_seleccionados = ((int[])new Array(11).ToBuiltin(typeof(int)));
+		array_colores_seleccionados = new int[11];
 		int color_predeterminado = 0;
 		// Default colours run 0 to 7 for the first eight cars, then restart at 0, so cars 9 to 11
 		// default to 0, 1, 2. A saved value must be 0 to 7 to index the material array.
