@@ -109,90 +109,80 @@ public class EscenaMenuInicio : MonoBehaviour
 
                     // Alpha 0.3 is the pressed look; 0.5 is the normal look restored on release or
                     // when a touch is elsewhere.
-                    float f = 0.3f;
                     Color c = boton_consigue_vuelta_rapida.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_consigue_vuelta_rapida.color = c;
                 }
                 else if (boton_continuar_mundial.HitTest(input_position))
                 {
                     boton_continuar_mundial_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_continuar_mundial.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_continuar_mundial.color = c;
                 }
                 else if (boton_clasificacion_mundial.HitTest(input_position))
                 {
                     boton_clasificacion_mundial_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_clasificacion_mundial.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_clasificacion_mundial.color = c;
                 }
                 else if (boton_salir.HitTest(input_position) && boton_salir.gameObject.activeInHierarchy)
                 {
                     boton_salir_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_salir.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_salir.color = c;
                 }
                 else if (boton_configuracion_parrilla.HitTest(input_position))
                 {
                     boton_configuracion_parrilla_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_configuracion_parrilla.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_configuracion_parrilla.color = c;
                 }
                 else if (boton_logros.HitTest(input_position))
                 {
                     boton_logros_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_logros.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_logros.color = c;
                 }
                 else if (boton_trofeos.HitTest(input_position))
                 {
                     boton_trofeos_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_trofeos.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_trofeos.color = c;
                 }
                 else if (boton_nombre.HitTest(input_position))
                 {
                     boton_nombre_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_nombre.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_nombre.color = c;
                 }
                 else if (boton_seleccion_idioma.HitTest(input_position))
                 {
                     boton_seleccion_idioma_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_seleccion_idioma.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_seleccion_idioma.color = c;
                 }
                 else if (boton_more_games.HitTest(input_position))
                 {
                     boton_more_games_pulsado = true;
 
-                    float f = 0.3f;
                     Color c = boton_more_games.color;
-                    c.a = f;
+                    c.a = 0.3f;
                     boton_more_games.color = c;
                 }
                 else if (boton_comprar_version_completa.HitTest(input_position) && boton_comprar_version_completa.gameObject.activeInHierarchy)
@@ -227,9 +217,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_consigue_vuelta_rapida_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_consigue_vuelta_rapida.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_consigue_vuelta_rapida.color = c;
 
                         // Game mode is stored globally so the car setup scene knows it is a quick
@@ -241,9 +230,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_consigue_vuelta_rapida_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_consigue_vuelta_rapida.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_consigue_vuelta_rapida.color = c;
                     }
                 }
@@ -253,9 +241,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_continuar_mundial_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_continuar_mundial.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_continuar_mundial.color = c;
 
                         VariablesGlobales.modo_juego = "WORLD_CHAMPIONSHIP";
@@ -270,9 +257,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_continuar_mundial_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_continuar_mundial.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_continuar_mundial.color = c;
                     }
                 }
@@ -282,9 +268,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_clasificacion_mundial_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_clasificacion_mundial.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_clasificacion_mundial.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_LISTADO_CLASIFICACION"));
@@ -293,9 +278,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_clasificacion_mundial_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_clasificacion_mundial.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_clasificacion_mundial.color = c;
                     }
                 }
@@ -312,9 +296,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_configuracion_parrilla_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_configuracion_parrilla.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_configuracion_parrilla.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_CONFIGURACION_PARRILLA"));
@@ -323,9 +306,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_configuracion_parrilla_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_configuracion_parrilla.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_configuracion_parrilla.color = c;
                     }
                 }
@@ -335,9 +317,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_logros_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_logros.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_logros.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_LOGROS_Y_ESTADISTICAS"));
@@ -346,9 +327,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_logros_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_logros.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_logros.color = c;
                     }
                 }
@@ -358,9 +338,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_trofeos_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_trofeos.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_trofeos.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_TROFEOS"));
@@ -369,9 +348,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_trofeos_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_trofeos.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_trofeos.color = c;
                     }
                 }
@@ -381,9 +359,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_nombre_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_nombre.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_nombre.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_INTRODUCIR_NOMBRE_SESION"));
@@ -392,9 +369,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_nombre_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_nombre.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_nombre.color = c;
                     }
                 }
@@ -404,9 +380,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_seleccion_idioma_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_seleccion_idioma.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_seleccion_idioma.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_IDIOMA"));
@@ -415,9 +390,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_seleccion_idioma_pulsado = false;
 
-                        float f = 0.5f;
                         Color c = boton_seleccion_idioma.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_seleccion_idioma.color = c;
                     }
                 }
@@ -427,9 +401,8 @@ public class EscenaMenuInicio : MonoBehaviour
                     {
                         boton_more_games_pulsado = false;
 						
-						float f = 0.5f;
                         Color c = boton_more_games.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_more_games.color = c;
 
                         StartCoroutine(CargarEscena("ESCENA_MORE_GAMES"));
@@ -438,9 +411,8 @@ public class EscenaMenuInicio : MonoBehaviour
 					{
 						boton_more_games_pulsado = false;
 						
-						float f = 0.5f;
                         Color c = boton_more_games.color;
-                        c.a = f;
+                        c.a = 0.5f;
                         boton_more_games.color = c;
 					}
 				}
@@ -473,81 +445,71 @@ public class EscenaMenuInicio : MonoBehaviour
             // two fingers, a finger elsewhere undoes the pressed look.
             if (!boton_consigue_vuelta_rapida.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_consigue_vuelta_rapida.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_consigue_vuelta_rapida.color = c;
             }
 
             if (!boton_more_games.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_more_games.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_more_games.color = c;
             }
 
             if (!boton_clasificacion_mundial.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_clasificacion_mundial.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_clasificacion_mundial.color = c;
             }
 
             if (!boton_continuar_mundial.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_continuar_mundial.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_continuar_mundial.color = c;
             }
 
             if (!boton_salir.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_salir.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_salir.color = c;
             }
 
             if (!boton_configuracion_parrilla.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_configuracion_parrilla.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_configuracion_parrilla.color = c;
             }
 
             if (!boton_logros.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_logros.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_logros.color = c;
             }
 
             if (!boton_trofeos.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_trofeos.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_trofeos.color = c;
             }
 
             if (!boton_nombre.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_nombre.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_nombre.color = c;
             }
 
             if (!boton_seleccion_idioma.HitTest(input_position))
             {
-                float f = 0.5f;
                 Color c = boton_seleccion_idioma.color;
-                c.a = f;
+                c.a = 0.5f;
                 boton_seleccion_idioma.color = c;
             }
         }
