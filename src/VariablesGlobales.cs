@@ -474,16 +474,10 @@ public class VariablesGlobales : MonoBehaviour {
 	/// Only a stored 1 counts as enabled; any other value, including 2, reads as false.
 	/// </summary>
 	public static bool GetDerrapeFueraPista(){
-		int f;
-		if(PlayerPrefs.GetInt("DerrapeFueraPista", 0)==1)
-			f=1;
-		else
-			f=0;
-		return f==1;
+		return PlayerPrefs.GetInt("DerrapeFueraPista", 0)==1;
 	}
 	public static void SetDerrapeFueraPista(bool b){
-		bool comprobar=true;
-		if(b==comprobar)
+		if(b)
 			PlayerPrefs.SetInt("DerrapeFueraPista", 1);
 		else
 			PlayerPrefs.SetInt("DerrapeFueraPista", 0);
@@ -512,12 +506,7 @@ public class VariablesGlobales : MonoBehaviour {
 	/// Any nonzero value counts as set; the key is never cleared here, so once set it stays set.
 	/// </summary>
 	public static bool GetIdiomaEstablecido(){
-		int f;
-		if(PlayerPrefs.GetInt("IdiomaEstablecido") == 0)
-			f=0;
-		else
-			f=1;
-		return f==1;
+		return PlayerPrefs.GetInt("IdiomaEstablecido") != 0;
 	}
 	public static int GetIndiceIconoPlayer(){
 		return PlayerPrefs.GetInt("IndiceIconoPlayer", 0);
