@@ -288,21 +288,21 @@ public class VariablesGlobales : MonoBehaviour {
 	/// These setters update the static field and persist it together, so the static value and saved
 	/// pref never drift through these paths.
 	/// </summary>
-	public static void SetVelocidadMaximaCoche(float v){
-		velocidad_maxima_coche = v; // velocidad maxima del coche
-		PlayerPrefs.SetFloat("VelocidadMaximaCoche", v);
+	public static void SetVelocidadMaximaCoche(float velocidad){
+		velocidad_maxima_coche = velocidad; // velocidad maxima del coche
+		PlayerPrefs.SetFloat("VelocidadMaximaCoche", velocidad);
 	}
-	public static void SetAceleracionCoche(float a){
-		aceleracion_coche = a; // aceleracion del coche
-		PlayerPrefs.SetFloat("AceleracionCoche", a);
+	public static void SetAceleracionCoche(float aceleracion){
+		aceleracion_coche = aceleracion; // aceleracion del coche
+		PlayerPrefs.SetFloat("AceleracionCoche", aceleracion);
 	}
-	public static void SetAgarreCoche(float a){
-		agarre_coche = a; // agarre del coche
-		PlayerPrefs.SetFloat("AgarreCoche", a);
+	public static void SetAgarreCoche(float agarre){
+		agarre_coche = agarre; // agarre del coche
+		PlayerPrefs.SetFloat("AgarreCoche", agarre);
 	}
-	public static void SetFrenadaCoche(float f){
-		frenada_coche = f; // frenada del coche
-		PlayerPrefs.SetFloat("FrenadaCoche", f);
+	public static void SetFrenadaCoche(float frenada){
+		frenada_coche = frenada; // frenada del coche
+		PlayerPrefs.SetFloat("FrenadaCoche", frenada);
 	}
 	public static float GetVelocidadMaximaCoche(){
 		return velocidad_maxima_coche; // retornar velocidad maxima del coche
@@ -447,8 +447,8 @@ public class VariablesGlobales : MonoBehaviour {
 	/// <summary>
 	/// Always returns 0; the return value carries no result.
 	/// </summary>
-	public static int SetCampeonatosGanados(int c){
-		PlayerPrefs.SetInt("CampeonatosGanados", c);
+	public static int SetCampeonatosGanados(int campeonatos){
+		PlayerPrefs.SetInt("CampeonatosGanados", campeonatos);
 		return 0;
 	}
 	
@@ -476,8 +476,8 @@ public class VariablesGlobales : MonoBehaviour {
 	public static bool GetDerrapeFueraPista(){
 		return PlayerPrefs.GetInt("DerrapeFueraPista", 0)==1;
 	}
-	public static void SetDerrapeFueraPista(bool b){
-		if(b)
+	public static void SetDerrapeFueraPista(bool activado){
+		if(activado)
 			PlayerPrefs.SetInt("DerrapeFueraPista", 1);
 		else
 			PlayerPrefs.SetInt("DerrapeFueraPista", 0);
@@ -489,15 +489,15 @@ public class VariablesGlobales : MonoBehaviour {
 	/// Keeps control_seleccionado in step with the saved pref, unlike the language setter which
 	/// only persists.
 	/// </summary>
-	public static void SetControlSeleccionadoGuardado(int i){
-		PlayerPrefs.SetInt("Control", i);
-		control_seleccionado = i;
+	public static void SetControlSeleccionadoGuardado(int control){
+		PlayerPrefs.SetInt("Control", control);
+		control_seleccionado = control;
 	}
 	public static int GetIdiomaSeleccionadoGuardado(){
 		return PlayerPrefs.GetInt("Idioma", 0);
 	}
-	public static void SetIdiomaSeleccionadoGuardado(int i){
-		PlayerPrefs.SetInt("Idioma", i);
+	public static void SetIdiomaSeleccionadoGuardado(int idioma){
+		PlayerPrefs.SetInt("Idioma", idioma);
 	}
 	public static void SetIdiomaEstablecido(){
 		PlayerPrefs.SetInt("IdiomaEstablecido", 1);
@@ -511,8 +511,8 @@ public class VariablesGlobales : MonoBehaviour {
 	public static int GetIndiceIconoPlayer(){
 		return PlayerPrefs.GetInt("IndiceIconoPlayer", 0);
 	}
-	public static void SetIndiceIconoPlayer(int i){
-		PlayerPrefs.SetInt("IndiceIconoPlayer", i);
+	public static void SetIndiceIconoPlayer(int indice){
+		PlayerPrefs.SetInt("IndiceIconoPlayer", indice);
 	}
 	
 }
