@@ -34,7 +34,6 @@ public class GestorParadasIA : MonoBehaviour {
 
 	}
 	public virtual void Update () {
-	bool pista_seca = true;
 	/*
 	 * Este bloque de instrucciones update, se ejecuta cuando tiempo_ejecucion_bloque_codigo supera 1 segundo;
 	 * al igual que en el gestor de paradas del jugador, con este bloque de instrucciones se evita que se haga la pregunta de 
@@ -77,9 +76,7 @@ public class GestorParadasIA : MonoBehaviour {
 						}
 						
 					} else if(!script_clima_carrera.GetLloviendo()){
-						// GetLluviaFinalizada is compared against a local that is always true, so
-						// this branch is taken exactly when rain has finished.
-						if(script_clima_carrera.GetLluviaFinalizada() == pista_seca){
+						if(script_clima_carrera.GetLluviaFinalizada()){
 							if(script_neumaticos.GetNeumaticosMontados() == TipoNeumatico.lluvia_intermedios ||
 							   script_neumaticos.GetNeumaticosMontados() == TipoNeumatico.lluvia_extrema)
 							{
