@@ -13,8 +13,8 @@ public class GestorParadasIA : MonoBehaviour {
 	// full second later.
 	tiempo_ejecucion_bloque_codigo = 0.375f;
 	}
-	public virtual void SetEfectuarParada(bool b){
-	efectuar_parada = b;
+	public virtual void SetEfectuarParada(bool efectuar){
+	efectuar_parada = efectuar;
 	}
 	public virtual bool GetEfectuarParada(){
 	return efectuar_parada;
@@ -24,10 +24,10 @@ public class GestorParadasIA : MonoBehaviour {
 	}
 	public virtual void Start () {
 	//Buscamos el script ClimaCarrera del Object "GameLogic"
-		GameObject aux = GameObject.Find("GameLogic");
+		GameObject game_logic = GameObject.Find("GameLogic");
 		// Start depends on a GameObject named GameLogic carrying ClimaCarrera; if either is
 		// missing, Find or the cast leaves null and Update throws.
-		script_clima_carrera = (ClimaCarrera)aux.GetComponent(typeof(ClimaCarrera));
+		script_clima_carrera = (ClimaCarrera)game_logic.GetComponent(typeof(ClimaCarrera));
 		// The starting tyre must be picked after script_clima_carrera is set, since the choice
 		// reads the weather.
 		script_neumaticos.SetNeumaticosMontados(SeleccionNeumaticosInicioCarrera());
@@ -131,25 +131,25 @@ public class GestorParadasIA : MonoBehaviour {
 		}
 	}
 	public virtual int SeleccionNeumaticosInicioCarrera(){
-	int aux;
+	int neumaticos_inicio;
 	if(script_clima_carrera.GetClima() == Clima.lluvioso)
 	{
 		if(script_clima_carrera.GetLloviendo()){
 			// Random.Range with ints excludes the upper bound, so this yields 4 or 5, the wet
 			// range.
-			aux = UnityEngine.Random.Range(4,6);
+			neumaticos_inicio = UnityEngine.Random.Range(4,6);
 			//devolver valor lluvia random de 4 a 5 rangos incluidos
 		} else{
 			// Yields 0 to 3, the dry range; a rain-weather race that has not started raining
 			// begins on dry tyres.
-			aux = UnityEngine.Random.Range(0,4);
+			neumaticos_inicio = UnityEngine.Random.Range(0,4);
 			//devolver valor seco random de 0 a 3 rangos incluidos
 		}
 	} else{
-		aux = UnityEngine.Random.Range(0,4);
+		neumaticos_inicio = UnityEngine.Random.Range(0,4);
 		//devolver valor seco random de 0 a 3 rangos incluidos
 	}
-	return aux;
+	return neumaticos_inicio;
 	}
 	public virtual int SeleccionarNeumaticosSecosAlAzar(){
 	//devolver valor seco random de 0 a 3 rangos incluidos
