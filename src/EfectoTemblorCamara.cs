@@ -22,9 +22,9 @@ public class EfectoTemblorCamara : MonoBehaviour
 	public virtual void  Start (){
 		// Base positions are captured once, so each frame's offset is applied to the rest position
 		// and cannot drift.
-		array_posiciones_iniciales = new Vector3[(array_puntos_objetivos_camara as System.Array).Length];
+		array_posiciones_iniciales = new Vector3[array_puntos_objetivos_camara.Length];
 
-		for (int o = 0; o < (array_puntos_objetivos_camara as System.Array).Length; o++) 
+		for (int o = 0; o < array_puntos_objetivos_camara.Length; o++) 
 		{
 			 array_posiciones_iniciales[o] = array_puntos_objetivos_camara[o].transform.localPosition;			
 		}
