@@ -75,14 +75,13 @@ public class PosicionadorSmoothGUITexture : MonoBehaviour {
 			// eases out and never lands exactly; a fraction of 1 or more snaps straight to the
 			// target.
 			vector_objetivo = Vector2.Lerp (new Vector2 (GetComponent<GUITexture>().pixelInset.x,GetComponent<GUITexture>().pixelInset.y), new Vector2 (objetivo_guitexture_smooth.GetComponent<GUITexture> ().pixelInset.x - diferencia ,objetivo_guitexture_smooth.GetComponent<GUITexture> ().pixelInset.y - diferencia),smooth * Time.deltaTime);
-			var gUITexture_ = GetComponent<GUITexture>().pixelInset;
-			GetComponent<GUITexture>().pixelInset = gUITexture_;
+			var inset_guitexture = GetComponent<GUITexture>().pixelInset;
+			GetComponent<GUITexture>().pixelInset = inset_guitexture;
 			// Rect is a value type, so the edited copy must be assigned back to pixelInset to take
 			// effect.
-			gUITexture_ = new Rect (vector_objetivo.x,gUITexture_.y,gUITexture_.width,gUITexture_.height);
-			gUITexture_.y = vector_objetivo.y;
-			var gUITexture__ = gUITexture_;
-			GetComponent<GUITexture>().pixelInset = gUITexture__;
+			inset_guitexture = new Rect (vector_objetivo.x,inset_guitexture.y,inset_guitexture.width,inset_guitexture.height);
+			inset_guitexture.y = vector_objetivo.y;
+			GetComponent<GUITexture>().pixelInset = inset_guitexture;
 			
 		}//fin if (posicionar_guitexture)
 		
