@@ -62,12 +62,10 @@ public class EfectoTextoProgresivoDesc : MonoBehaviour {
 			// Alpha rises 0.01 per fixed step, which takes 2 s from 0 to 1 at a 0.02 s step. Alpha
 			// is not reset here, so the fade shows only if something else lowers it first.
 			if(guiText.color.a < 1) {
-				float gpl2 = guiText.color.a + 0.01f;
-			
-				Color gpl2_color = guiText.color;
+				Color color_texto = guiText.color;
 
-				gpl2_color.a=gpl2;
-				guiText.color=gpl2_color;
+				color_texto.a=guiText.color.a + 0.01f;
+				guiText.color=color_texto;
 		
 			} else if(guiText.color.a>=1){
 				aumentar_alpha=false;
