@@ -17,7 +17,7 @@ public class EfectoTextoProgresivoDesc : MonoBehaviour {
 	
 	private GUIText gui_text ;
 	
-	private float aux=0;
+	private float size_fuente_progresion=0;
 	
 	public AudioSource sonido_texto_impacto_final;
 	
@@ -39,7 +39,7 @@ public class EfectoTextoProgresivoDesc : MonoBehaviour {
 		
 		gui_text.fontSize=(int)(size_fuente_definitiva*3);
 		
-		aux=gui_text.fontSize;
+		size_fuente_progresion=gui_text.fontSize;
 		
 		iniciar_progresion=true;
 	}
@@ -51,7 +51,7 @@ public class EfectoTextoProgresivoDesc : MonoBehaviour {
 		aumentar_alpha=true;
 		gui_text.fontSize=(int)(size_fuente_definitiva*3); //esta es la medida inicial, en x veces mas que el tamaño definitivo
 		
-		aux=gui_text.fontSize;
+		size_fuente_progresion=gui_text.fontSize;
 		
 		iniciar_progresion=true;
 	}
@@ -77,9 +77,9 @@ public class EfectoTextoProgresivoDesc : MonoBehaviour {
 		
 		if(iniciar_progresion){
 
-			aux-=smooth*Time.deltaTime;
+			size_fuente_progresion-=smooth*Time.deltaTime;
 			
-			gui_text.fontSize=(int)aux; 
+			gui_text.fontSize=(int)size_fuente_progresion; 
 			
 			// On landing the size snaps to the target, and the impact sound plays only if one is
 			// assigned.
@@ -87,7 +87,7 @@ public class EfectoTextoProgresivoDesc : MonoBehaviour {
 				
 				gui_text.fontSize=(int)size_fuente_definitiva; 
 				iniciar_progresion=false;
-				aux=0;
+				size_fuente_progresion=0;
 
                 if (sonido_texto_impacto_final)
                     sonido_texto_impacto_final.PlayOneShot(sonido_texto_impacto_final.clip, 1);
