@@ -24,9 +24,7 @@ public class PosicionadorGUITextRelativoFondo : MonoBehaviour {
 	
 		Vector2 new_vector = guiText.pixelOffset;
 		
-		float gpl2_new_vector= vector_medio_altura_fondo;
-		
-		new_vector.y=gpl2_new_vector;
+		new_vector.y=vector_medio_altura_fondo;
 		guiText.pixelOffset=new_vector;
 	}
 
