@@ -15,16 +15,16 @@ public class PosicionadorHUDEstadoCoche : MonoBehaviour
 	{
 		// Leaves room for four bar heights. For example, 40 px bars on a 1080 px screen give y =
 		// 920.
-		float Y1 = Screen.height - (4* fondo_barras.guiTexture.pixelInset.height);
+		float y_barras = Screen.height - (4* fondo_barras.guiTexture.pixelInset.height);
 
 		Rect inset_barras = fondo_barras.guiTexture.pixelInset;
-		inset_barras.y = Y1;
+		inset_barras.y = y_barras;
 		fondo_barras.guiTexture.pixelInset = inset_barras;
 
-		float Y2 = fondo_barras.guiTexture.pixelInset.y + fondo_barras.guiTexture.pixelInset.height;
+		float y_texto = fondo_barras.guiTexture.pixelInset.y + fondo_barras.guiTexture.pixelInset.height;
 
 		Rect inset_texto = fondo_texto.guiTexture.pixelInset;
-		inset_texto.y = Y2;
+		inset_texto.y = y_texto;
 		fondo_texto.guiTexture.pixelInset = inset_texto;
 	}
 
