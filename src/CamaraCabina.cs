@@ -43,10 +43,10 @@ public class CamaraCabina : MonoBehaviour {
 	// FUNCION CAMBIAR POSICION.
 	//========================================
 	
-	public void CambiarPosicion(int n) {
+	public void CambiarPosicion(int indice) {
 	
-		// n must be 0 to 2, or the array index throws.
-		objetivo_actual = array_objetivos[n];
+		// indice must be 0 to 2, or the array index throws.
+		objetivo_actual = array_objetivos[indice];
 		
 	}// Fin FUNCION CAMBIAR POSICION.
 }
