@@ -10,7 +10,7 @@ public class LogicaEscenaConfiguracionParrilla : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// This is the index of the label that currently receives keyboard text, from 0 to 10.
 	/// </summary>
-	private int indice_texto_a_aditar;
+	private int indice_texto_a_editar;
 	
 	public UnityEngine.GUITexture[] array_botones_escribir_nombres;
 	/// <summary>
@@ -275,12 +275,12 @@ public class LogicaEscenaConfiguracionParrilla : UnityEngine.MonoBehaviour
 							UnityEngine.Color color_aux = array_botones_escribir_nombres[contador_escribir_nombres].color;
 							color_aux.a = 0.5f;
 							array_botones_escribir_nombres[contador_escribir_nombres].color = color_aux;
-							// This must be set before the keyboard opens, because line 239 reads
+							// This must be set before the keyboard opens, because Update's last line reads
 							// it on every frame the keyboard is open.
-							indice_texto_a_aditar = contador_escribir_nombres;
+							indice_texto_a_editar = contador_escribir_nombres;
 							// Each name button opens a keyboard that starts empty rather than with
 							// the current name. Only the index saved just above decides which
-							// label line 239 writes into.
+							// label Update's last line writes into.
 							keyboard = UnityEngine.TouchScreenKeyboard.Open(string.Empty, UnityEngine.TouchScreenKeyboardType.Default, false, false, false, true);
 						}
 					}
@@ -291,7 +291,7 @@ public class LogicaEscenaConfiguracionParrilla : UnityEngine.MonoBehaviour
 		// The typed text is copied only while the keyboard is still open and holds fewer than 12
 		// characters. Once input reaches 12 characters, the label keeps the last shorter text.
 		// After the keyboard closes, the label is no longer updated from it.
-		if(keyboard != null && keyboard.done == false && keyboard.text.Length < 12) array_guitext_nombres[indice_texto_a_aditar].text = keyboard.text;
+		if(keyboard != null && keyboard.done == false && keyboard.text.Length < 12) array_guitext_nombres[indice_texto_a_editar].text = keyboard.text;
 	}
 
 	/// <summary>

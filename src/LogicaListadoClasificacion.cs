@@ -80,8 +80,8 @@ public class LogicaListadoClasificacion : MonoBehaviour
 	{
 		GUILayout.BeginArea(new Rect(Screen.width * 0.04f, Screen.height * 0.15f, Screen.width * 0.92f, Screen.height * 0.8f));
 		GUILayout.BeginHorizontal();
-		// The header skin applies only to the header labels. Line 100 switches back to the table
-		// skin for the rows.
+		// The header skin applies only to the header labels. The table skin is set back after the
+		// header row, for the rows.
 		GUI.skin = this.mi_skin_tabla_cabecera;
 		GUILayout.Label("PILOT", GUILayout.Width(this.ancho_fila * 3));
 		GUILayout.Label("AUS", GUILayout.Width(this.ancho_fila));
