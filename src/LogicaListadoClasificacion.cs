@@ -31,18 +31,16 @@ public class LogicaListadoClasificacion : MonoBehaviour
 		}
 		this.matriz_puntuaciones = new int[12, 18];
 		string clave = string.Empty;
+		for (int i = 0; i < 12; i++)
 		{
-			for (int i = 0; i < 12; i++)
+			for (int j = 0; j < 18; j++)
 			{
-				for (int j = 0; j < 18; j++)
-				{
-					// Builds keys such as "PUNTUACION_PLAYER_3_CIRCUITO_7": the first number is
-					// the driver row (0 is the player), the second is the circuit column.
-					clave = "PUNTUACION_PLAYER_" + i + "_CIRCUITO_" + j;
-					// A key that was never saved reads as 0, so races not yet run show 0 and add
-					// nothing to the total.
-					this.matriz_puntuaciones[i, j] = PlayerPrefs.GetInt(clave);
-				}
+				// Builds keys such as "PUNTUACION_PLAYER_3_CIRCUITO_7": the first number is
+				// the driver row (0 is the player), the second is the circuit column.
+				clave = "PUNTUACION_PLAYER_" + i + "_CIRCUITO_" + j;
+				// A key that was never saved reads as 0, so races not yet run show 0 and add
+				// nothing to the total.
+				this.matriz_puntuaciones[i, j] = PlayerPrefs.GetInt(clave);
 			}
 		}
 		// New arrays start at zero. CalcularPuntuacionTotal adds onto these values,
@@ -51,13 +49,11 @@ public class LogicaListadoClasificacion : MonoBehaviour
 		this.array_puntos_totales = new UnityScript.Lang.Array(12);
 		this.array_pilotos = new string[12];
 		this.array_pilotos[0] = PlayerPrefs.GetString("NombrePiloto", string.Empty);
+		for (int i = 0; i < (12 - 1); i++)
 		{
-			for (int i = 0; i < (12 - 1); i++)
-			{
-				// Computer drivers fill rows 1 to 11 and use saved keys numbered from 1. The
-				// default-name list is read from index 0, so it needs at least 11 entries.
-				this.array_pilotos[i + 1] = PlayerPrefs.GetString("NombrePilotoIA_" + (i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]);
-			}
+			// Computer drivers fill rows 1 to 11 and use saved keys numbered from 1. The
+			// default-name list is read from index 0, so it needs at least 11 entries.
+			this.array_pilotos[i + 1] = PlayerPrefs.GetString("NombrePilotoIA_" + (i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]);
 		}
 		// Totals and sizes are worked out only once, here, so screen size changes after loading
 		// are not picked up.
@@ -108,7 +104,7 @@ public class LogicaListadoClasificacion : MonoBehaviour
 		for (int i = 0; i < 12; i++)
 		{
 			GUILayout.BeginHorizontal();
-			if ((i == 0))
+			if (i == 0)
 			{
 				// Both rows share the same skin asset, so its background has to be set again
 				// before each row's name label. Otherwise a row keeps the texture left by the row
